@@ -1,0 +1,5 @@
+internal struct CodeEntry
+{
+    public int length;
+    public int symbol;
+}

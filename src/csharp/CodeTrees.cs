@@ -1,0 +1,9 @@
+internal sealed class CodeTrees
+{
+    internal HuffmanNode literalTree;
+    internal HuffmanNode distanceTree;
+
+    public CodeTrees()
+    {
+    }
+}
