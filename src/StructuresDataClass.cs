@@ -1,6 +1,5 @@
 using Tekla.Structures.Plugins;
 using Tekla.Structures;
-using Tekla.Structures.Datatype;
 namespace WelmeVia
 {
     public class StructuresData

@@ -1,10 +1,5 @@
-using eaiInfo = pelnovel.ScriptEAIInfo;
-using Tekla.Auralog;
 using Tekla.Structures;
 using T3D = Tekla.Structures.Geometry3d;
-using Tekla.Structures.Datatype;
-using T3DQuaternion = Tekla.Structures.Geometry3d.Quaternion;
-using T3DVector3 = Tekla.Structures.Geometry3d.Vector3;
 
 namespace WelmeVia
 {

@@ -7,7 +7,6 @@ namespace pelnovel
 	using System.IO;
 	using System.Windows.Forms;
 
-	using Tekla.Structures.Datatype;
 	using Tekla.Structures.Model;
 	using Tekla.Structures.Model.Operations;
 	using Tekla.Structures.Model.UI;

@@ -510,7 +510,7 @@ namespace WelmeVia
 
                     foreach (UDAdata item in this.data.udaList)
                     {
-                        if (item.connectWith == UDAdata.ConnectedWith.BeamsOnly ||
+                        if (item.connectWith == UDAdata.ConnectedWith.Beams ||
                             item.connectWith == UDAdata.ConnectedWith.WallsAndBeams ||
                             item.connectWith == UDAdata.ConnectedWith.All)
                             item.WriteAttribute(newBeam);
@@ -1626,7 +1626,7 @@ namespace WelmeVia
         {
             foreach (UDAdata item in this.data.udaList)
             {
-                if (item.connectWith == UDAdata.ConnectedWith.WallsOnly ||
+                if (item.connectWith == UDAdata.ConnectedWith.Walls ||
                     item.connectWith == UDAdata.ConnectedWith.WallsAndBeams ||
                     item.connectWith == UDAdata.ConnectedWith.All)
                        item.WriteAttribute(part);
@@ -1781,7 +1781,7 @@ namespace WelmeVia
                 }
             }
 
-            Polygon.CorrectPolygon(ref partPolygon);
+            Comparing.CorrectPolygon(ref partPolygon);
 
             ContourPlate plate = CreatePolygonPltae(partPolygon, height, vec);
 

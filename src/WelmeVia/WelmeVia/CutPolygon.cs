@@ -1095,7 +1095,7 @@ namespace WelmeVia
         {
             switch (playType)
             {
-                case PlayTypes.MAXCLEARANCE:
+                case PlayTypes.ZERO:
                     return 0.26;
                 case PlayTypes.VALUE:
                     return playValue;
@@ -1108,7 +1108,7 @@ namespace WelmeVia
         {
             switch (playType)
             {
-                case PlayTypes.MAXCLEARANCE:
+                case PlayTypes.ZERO:
                     return 0.00;
                 case PlayTypes.VALUE:
                     return playValue;

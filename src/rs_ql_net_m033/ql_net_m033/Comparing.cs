@@ -10,7 +10,7 @@ namespace WelmeVia
     /// <summary>
     /// Class with comparing methods.
     /// </summary>
-    public class Polygon
+    public class Comparing
     {
         /// <summary>
         /// Method to define if the polygon is clockwise.

@@ -182,7 +182,7 @@ namespace WelmeVia
             // Convert lists of points to polygons (for convenience)
             foreach (var g in geometries)
             {
-                Tekla.Structures.Model.Polygon polygon = Polygon.CreatePolygon(g);
+                Tekla.Structures.Model.Polygon polygon = Comparing.CreatePolygon(g);
 
                 if (polygon != null)
                 {
