@@ -79,9 +79,25 @@ namespace Tekla.Structures.Plugins
             new Tekla.Structures.Model.UI.ModelObjectSelector().Select(new System.Collections.ArrayList(objects));
         }
 
+        /// <summary>Finds the plug-in class among the loaded assemblies, else loads the assemblies beside the program, as the host loads its plug-ins folder.</summary>
         private static Type PluginType(string pluginName)
         {
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            Type found = FindPluginType(pluginName, AppDomain.CurrentDomain.GetAssemblies());
+            if (found == null)
+            {
+                List<System.Reflection.Assembly> beside = new List<System.Reflection.Assembly>();
+                foreach (string file in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                {
+                    beside.Add(System.Reflection.Assembly.LoadFrom(file));
+                }
+                found = FindPluginType(pluginName, beside.ToArray());
+            }
+            return found;
+        }
+
+        private static Type FindPluginType(string pluginName, System.Reflection.Assembly[] assemblies)
+        {
+            foreach (System.Reflection.Assembly assembly in assemblies)
             {
                 Type[] types;
                 try
