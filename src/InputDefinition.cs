@@ -241,8 +241,8 @@ internal class WallSplitContext
         udaList.Add(udaCopy3);
         udaList.Add(udaCopy4);
         udaList.Add(udaCopy5);
-        udaList.Add(udaPartPos);
         udaList.Add(udaAssPos);
+        udaList.Add(udaPartPos);
         udaList.Add(udaPartGuid);
         udaList.Add(udaAssGuid);
 

@@ -44,14 +44,24 @@ namespace WelmeVia.Tests
         }
 
         /// <summary>The wall with a column at X = 3000 and a bond beam at Z = 2000 in its cast unit.</summary>
-        public static Beam WallWithCastUnit()
+        public static Beam WallWithCastUnit(double columnTop = 3000, double beamEnd = 6000)
         {
             Beam wall = Wall();
             Tekla.Structures.Model.Assembly cast = wall.GetAssembly();
-            cast.Add(Beam(3000, 0, 0, 3000, 0, 3000, "300*300", SplitClass, "COLUMN"));
-            cast.Add(Beam(0, 0, 2000, 6000, 0, 2000, "200*200", SplitClass, "BOND BEAM"));
+            cast.Add(Beam(3000, 0, 0, 3000, 0, columnTop, "300*300", SplitClass, "COLUMN"));
+            cast.Add(Beam(0, 0, 2000, beamEnd, 0, 2000, "200*200", SplitClass, "BOND BEAM"));
             cast.Modify();
             return wall;
+        }
+
+        /// <summary>A window (X 1000..2000, Z 800..1800) cut out of the wall by a boolean part.</summary>
+        public static void Window(Part wall)
+        {
+            Beam window = Beam(1000, 0, 800, 2000, 0, 800, "1000*400", "0", "WINDOW");
+            window.Position.Plane = Position.PlaneEnum.LEFT;
+            window.Modify();
+            new BooleanPart { Father = wall, OperativePart = window }.Insert();
+            window.Delete();
         }
 
         public static CSBrickWallSplittingPlugin Plugin(params string[] nameValues)
@@ -73,6 +83,11 @@ namespace WelmeVia.Tests
                 .Invoke(plugin, new object[] { wall });
         }
 
+        public static WallSplitContext Context(CSBrickWallSplittingPlugin plugin)
+        {
+            return (WallSplitContext)typeof(CSBrickWallSplittingPlugin).GetField("data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plugin);
+        }
+
         public static List<T> All<T>() where T : ModelObject
         {
             List<T> result = new List<T>();
@@ -88,6 +103,23 @@ namespace WelmeVia.Tests
         }
 
         public static List<ContourPlate> Plates() { return All<ContourPlate>(); }
+
+        /// <summary>The sorted extents of the contour plates made.</summary>
+        public static string[] PlateExtents() { return Plates().Select(Extent).OrderBy(e => e).ToArray(); }
+
+        /// <summary>Whether the part's solid holds the point of the wall's middle plane (Y = 0) at X, Z.</summary>
+        public static bool Covers(Part part, double x, double z)
+        {
+            WorkPlaneHandler planes = new Model().GetWorkPlaneHandler();
+            TransformationPlane global = planes.GetCurrentTransformationPlane();
+            planes.SetCurrentTransformationPlane(new TransformationPlane(new CoordinateSystem(new Point(), new Vector(1, 0, 0), new Vector(0, 0, 1))));
+            part.Select();
+            List<List<Point>> section = new pelnovel.Intersect.PlaneSolidIntersect(new Model()).PlaneIntersectList(
+                pelnovel.Intersect.GetPartFacesPoints(part, Solid.SolidCreationTypeEnum.NORMAL), new Point(), new Point(1, 0, 0), new Point(0, 1, 0));
+            planes.SetCurrentTransformationPlane(global);
+            part.Select();
+            return section.Count(loop => pelnovel.Geo.IsPointInsidePolygon2D(pelnovel.Geo.ConvertPolygonFromListPoint(loop), new Point(x, z, 0))) % 2 == 1;
+        }
 
         /// <summary>The X and Y extent of a part's solid in global coordinates, rounded: "minX..maxX x minZ..maxZ".</summary>
         public static string Extent(Part part)
