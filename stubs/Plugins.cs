@@ -184,10 +184,18 @@ namespace Tekla.Structures.Plugins
             return (PluginBase)constructor.Invoke(new[] { data });
         }
 
+        private static Dictionary<string, string> Applied(string pluginName)
+        {
+            return AttributeFiles.Read(FormName(pluginName), AttributeFiles.Applied) ?? new Dictionary<string, string>();
+        }
+
+        /// <summary>Builds the plug-in from the values that its dialog applied last.</summary>
+        public static PluginBase CreatePlugin(string pluginName) { return CreatePlugin(pluginName, Applied(pluginName)); }
+
         /// <summary>Starts the plug-in as the user does after Apply: it picks its input, then runs in a new plug-in component.</summary>
         public static bool Start(string pluginName)
         {
-            Dictionary<string, string> attributes = AttributeFiles.Read(FormName(pluginName), AttributeFiles.Applied) ?? new Dictionary<string, string>();
+            Dictionary<string, string> attributes = Applied(pluginName);
             PluginBase plugin = CreatePlugin(pluginName, attributes);
             List<PluginBase.InputDefinition> input = plugin.DefineInput();
             if (input == null || input.Count == 0)

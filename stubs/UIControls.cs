@@ -107,7 +107,7 @@ namespace Tekla.Structures.Dialog.UIControls
         }
     }
 
-    /// <summary>A drop-down list of the images of an image list; its value is the selected index.</summary>
+    /// <summary>A drop-down list of the images of an image list (each shown with its key); its value is the selected index.</summary>
     public class ImageListComboBox : UserControl
     {
         private readonly ComboBox list = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, DrawMode = DrawMode.OwnerDrawFixed };
@@ -189,6 +189,7 @@ namespace Tekla.Structures.Dialog.UIControls
             if (e.Index >= 0 && imageList != null && e.Index < imageList.Images.Count)
             {
                 e.Graphics.DrawImage(imageList.Images[e.Index], e.Bounds.Location);
+                TextRenderer.DrawText(e.Graphics, imageList.Images.Keys[e.Index], e.Font, new Point(e.Bounds.X + imageList.ImageSize.Width + 4, e.Bounds.Y), e.ForeColor);
             }
         }
     }

@@ -1,0 +1,169 @@
+using System.Linq;
+using System.Windows.Forms;
+using Tekla.Structures.Dialog.UIControls;
+using Tekla.Structures.Model;
+using Tekla.Structures.Plugins;
+using Xunit;
+
+namespace WelmeVia.Tests
+{
+    /// <summary>The plug-in's dialog as the host opens it (these need a display: the tests run under Xvfb).</summary>
+    public class DialogTests
+    {
+        private static Form Open()
+        {
+            WallModel.Open();
+            Form form = PluginHost.CreateDialog("WelmeVia");
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+
+        private static void Click(Form form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void SetText(Form form, string box, string filter, string text)
+        {
+            Find<TextBox>(form, box).Text = text;
+            Find<CheckBox>(form, filter).Checked = true;
+        }
+
+        private static WallSplitContext Applied() { return WallModel.Context((CSBrickWallSplittingPlugin)PluginHost.CreatePlugin("WelmeVia")); }
+
+        [Fact]
+        public void DialogOpensWithItsTabsLabelsAndVersionAndItsCombosGovernTheirBoxes()
+        {
+            using (Form form = Open())
+            {
+                Assert.Equal(new[] { "Splitting", "Pieces", "Attributes", "About" }, Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Equal("Brick wall splitting", form.Text);
+                Assert.Equal("Splitting parts", Find<Label>(form, "labelSide2").Text);
+                Assert.Equal(typeof(CSBrickWallSplittingPlugin).Assembly.GetName().Version.ToString(), Find<Label>(form, "labelVersionNumber").Text);
+
+                ImageListComboBox play = Find<ImageListComboBox>(form, "upperEndTypeComboBox");
+                play.SelectedIndex = 1;
+                Assert.True(Find<TextBox>(form, "upperEndValueTextBox").Enabled && Find<ComboBox>(form, "upperEndOptionComboBox").Enabled);
+                play.SelectedIndex = 2;
+                Assert.False(Find<TextBox>(form, "upperEndValueTextBox").Enabled || Find<ComboBox>(form, "upperEndOptionComboBox").Enabled);
+
+                Find<ImageListComboBox>(form, "firstModeComboBox").SelectedIndex = 1;
+                Assert.True(Find<TextBox>(form, "firstValueTextBox").Enabled);
+                Assert.False(Find<ImageListComboBox>(form, "secondModeComboBox").Enabled);
+
+                Find<ComboBox>(form, "group1CComboBox").SelectedIndex = 1;
+                Assert.False(Find<TextBox>(form, "group1DTextBox").Enabled);
+            }
+        }
+
+        [Fact]
+        public void AppliedValuesReachThePluginAndASwitchedOffBoxKeepsItsValueOut()
+        {
+            using (Form form = Open())
+            {
+                SetText(form, "negThick", "negThickCheckBox", "7 8");
+                SetText(form, "group1BTextBox", "extendBric", "PIECE");
+                Find<CheckBox>(form, "extendBric").Checked = false;
+                Find<ComboBox>(form, "option1ComboBox").SelectedIndex = 1;
+                Find<CheckBox>(form, "option1CheckBox").Checked = true;
+                Find<ImageListComboBox>(form, "firstModeComboBox").SelectedIndex = 2;
+                Find<CheckBox>(form, "firstModeCheckBox").Checked = true;
+                Click(form, "Apply");
+
+                WallSplitContext applied = Applied();
+                Assert.Equal("7 8", applied.cutClassList);
+                Assert.True(applied.wallNameIsDefault);
+                Assert.Equal(2, applied.createWallsAs);
+                Assert.Equal((int)CuttingSensitivityTypes.ONLY_LINKEDLINE, applied.horizontalCutsSensitivity);
+
+                SetText(form, "negThick", "negThickCheckBox", "9");
+                Click(form, "Cancel");
+                Assert.False(form.Visible);
+                Assert.Equal("7 8", Applied().cutClassList);
+            }
+            using (Form form = Open())
+            {
+                SetText(form, "negThick", "negThickCheckBox", "9");
+                Click(form, "OK");
+                Assert.False(form.Visible);
+                Assert.Equal("9", Applied().cutClassList);
+            }
+        }
+
+        [Fact]
+        public void ModifyGivesTheSelectedPluginTheDialogsValuesAndGetReadsThemBack()
+        {
+            using (Form form = Open())
+            {
+                Beam wall = WallModel.Wall();
+                SetText(form, "group1BTextBox", "extendBric", "A");
+                Click(form, "Apply");
+                PluginHost.SelectInUI(wall);
+                Assert.True(PluginHost.Start("WelmeVia"));
+                PluginHost.SelectInUI(WallModel.All<Component>().Single());
+
+                SetText(form, "group1BTextBox", "extendBric", "B");
+                Click(form, "Modify");
+                SetText(form, "group1BTextBox", "extendBric", "C");
+                Click(form, "Get");
+
+                Assert.Equal("B", Find<TextBox>(form, "group1BTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void OnOffSwitchesAllBoxesOffAndOn()
+        {
+            using (Form form = Open())
+            {
+                SetText(form, "negThick", "negThickCheckBox", "7");
+                Click(form, "On/Off");
+                Assert.False(Find<CheckBox>(form, "negThickCheckBox").Checked);
+                Click(form, "Apply");
+                Assert.Equal(string.Empty, Applied().cutClassList);
+
+                Click(form, "On/Off");
+                Assert.True(Find<CheckBox>(form, "negThickCheckBox").Checked && Find<CheckBox>(form, "extendBric").Checked);
+            }
+        }
+
+        [Fact]
+        public void ANamedAttributeSetIsSavedAndLoaded()
+        {
+            using (Form form = Open())
+            {
+                SetText(form, "group1BTextBox", "extendBric", "SAVED");
+                Find<TextBox>(form, "SaveAsName").Text = "mine";
+                Click(form, "Save as");
+                SetText(form, "group1BTextBox", "extendBric", "CHANGED");
+
+                Find<ComboBox>(form, "Sets").SelectedItem = "mine";
+                Click(form, "Load");
+
+                Assert.Equal("SAVED", Find<TextBox>(form, "group1BTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void ThePluginIsCreatedOnEachSelectedPartThatPassesTheFilter()
+        {
+            using (Form form = Open())
+            {
+                Beam first = WallModel.Wall();
+                Beam second = WallModel.Wall();
+                Weld weld = new Weld { MainObject = first, SecondaryObject = second };
+                weld.Insert();
+                PluginHost.SelectInUI(first, second, weld);
+
+                Click(form, "m_createButton");
+
+                Assert.Equal(2, WallModel.All<Component>().Count(c => c.Name == "WelmeVia"));
+                Assert.Equal("Created 2 rows.", Find<Label>(form, "m_progressLabel").Text);
+            }
+        }
+    }
+}
