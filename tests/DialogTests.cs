@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Tekla.Structures.Dialog.UIControls;
 using Tekla.Structures.Model;
@@ -57,6 +59,23 @@ namespace WelmeVia.Tests
 
                 Find<ComboBox>(form, "group1CComboBox").SelectedIndex = 1;
                 Assert.False(Find<TextBox>(form, "group1DTextBox").Enabled);
+            }
+        }
+
+        [Fact]
+        public void EveryBoundAttributeIsAFieldOfTheDataAndEveryFieldIsBoundOnce()
+        {
+            using (Form form = Open())
+            {
+                object extender = typeof(Tekla.Structures.Dialog.FormBase).GetField("structuresExtender", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Dictionary<Control, string> names = (Dictionary<Control, string>)extender.GetType().GetField("AttributeNames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(extender);
+                List<string> bound = names.Where(n => !(n.Key is CheckBox)).Select(n => n.Value).Where(n => n != "create_filter").OrderBy(n => n).ToList();
+                List<string> fields = typeof(StructuresData).GetFields()
+                    .Select(f => ((StructuresFieldAttribute)f.GetCustomAttributes(typeof(StructuresFieldAttribute), false).Single()).AttributeName).OrderBy(n => n).ToList();
+
+                Assert.Equal(82, fields.Count);
+                Assert.Equal(fields, bound);
+                Assert.All(names.Where(n => n.Key is CheckBox), n => Assert.Contains(n.Value, bound.Concat(new[] { "create_filter" })));
             }
         }
 
