@@ -285,7 +285,8 @@ namespace Tekla.Structures.Model
         }
     }
 
-    public class PolyBeam : Part
+    /// <summary>A part given by contour points: a poly beam or a contour plate.</summary>
+    public abstract class ContourPart : Part
     {
         public Contour Contour = new Contour();
 
@@ -302,7 +303,10 @@ namespace Tekla.Structures.Model
         }
 
         internal override void Transform(Matrix m) { Contour = Contour.CopyTransformed(m); }
+    }
 
+    public class PolyBeam : ContourPart
+    {
         /// <summary>One box for each straight segment.</summary>
         internal override List<Prism> Shape()
         {
@@ -329,24 +333,8 @@ namespace Tekla.Structures.Model
         }
     }
 
-    public class ContourPlate : Part
+    public class ContourPlate : ContourPart
     {
-        public Contour Contour = new Contour();
-
-        public bool AddContourPoint(ContourPoint point)
-        {
-            Contour.AddContourPoint(point);
-            return true;
-        }
-
-        protected override void CopyMembers()
-        {
-            base.CopyMembers();
-            Contour = Contour.CopyTransformed(null);
-        }
-
-        internal override void Transform(Matrix m) { Contour = Contour.CopyTransformed(m); }
-
         /// <summary>The contour extruded by the thickness (the profile's number) along its normal.</summary>
         internal override List<Prism> Shape()
         {

@@ -185,31 +185,21 @@ namespace WelmeVia.Tests
         }
 
         [Theory]
-        [InlineData("hor_splitting", "0", 4)]
-        [InlineData("hor_splitting", "1", 4)]
-        [InlineData("hor_splitting", "2", 3)]
-        [InlineData("hor_overlap", "10", 3)]
-        public void HorizontalSensitivityDecidesWhichPiecesAShortBeamCuts(string name, string value, int pieces)
+        [InlineData("hor_splitting", "0", 3000, 3000, 4)]
+        [InlineData("hor_splitting", "1", 3000, 3000, 4)]
+        [InlineData("hor_splitting", "2", 3000, 3000, 3)]
+        [InlineData("hor_overlap", "10", 3000, 3000, 3)]
+        [InlineData("vert_splitting", "0", 2000, 6000, 4)]
+        [InlineData("vert_splitting", "1", 2000, 6000, 4)]
+        [InlineData("vert_splitting", "2", 2000, 6000, 3)]
+        [InlineData("vert_overlap", "10", 2000, 6000, 3)]
+        public void SensitivityDecidesWhichPiecesAShortCrossingPartCuts(string name, string value, double columnTop, double beamEnd, int pieces)
         {
             WallModel.Open();
-            Beam wall = WallModel.WallWithCastUnit(beamEnd: 3000);
+            Beam wall = WallModel.WallWithCastUnit(columnTop, beamEnd);
+            string involved = name == "hor_overlap" ? "hor_splitting" : name == "vert_overlap" ? "vert_splitting" : "unused";
 
-            WallModel.Split(WallModel.Plugin(name, value, name == "hor_overlap" ? "hor_splitting" : "none", "1"), wall);
-
-            Assert.Equal(pieces, WallModel.Plates().Count);
-        }
-
-        [Theory]
-        [InlineData("vert_splitting", "0", 4)]
-        [InlineData("vert_splitting", "1", 4)]
-        [InlineData("vert_splitting", "2", 3)]
-        [InlineData("vert_overlap", "10", 3)]
-        public void VerticalSensitivityDecidesWhichPiecesAShortColumnCuts(string name, string value, int pieces)
-        {
-            WallModel.Open();
-            Beam wall = WallModel.WallWithCastUnit(columnTop: 2000);
-
-            WallModel.Split(WallModel.Plugin(name, value, name == "vert_overlap" ? "vert_splitting" : "none", "1"), wall);
+            WallModel.Split(WallModel.Plugin(name, value, involved, "1"), wall);
 
             Assert.Equal(pieces, WallModel.Plates().Count);
         }
