@@ -46,6 +46,9 @@ namespace WelmeVia.Tests
                 Assert.Equal("Brick wall splitting", form.Text);
                 Assert.Equal("Splitting parts", Find<Label>(form, "labelSide2").Text);
                 Assert.Equal(typeof(CSBrickWallSplittingPlugin).Assembly.GetName().Version.ToString(), Find<Label>(form, "labelVersionNumber").Text);
+                HelpEventArgs help = new HelpEventArgs(new System.Drawing.Point());
+                typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { help });
+                Assert.True(help.Handled);
 
                 ImageListComboBox play = Find<ImageListComboBox>(form, "upperEndTypeComboBox");
                 play.SelectedIndex = 1;

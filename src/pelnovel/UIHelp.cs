@@ -16,7 +16,11 @@ namespace pelnovel
 			p_oHelpProvider.HelpNamespace = s_file;
 			p_oHelpProvider.SetHelpNavigator(p_oForm, HelpNavigator.KeywordIndex);
 			p_oHelpProvider.SetHelpKeyword(p_oForm, p_sKey);
-			p_oHelpProvider.SetShowHelp(p_oForm, true);
+			p_oForm.HelpRequested += (sender, e) =>
+			{
+				Help.ShowHelp(p_oForm, p_oHelpProvider.HelpNamespace, p_oHelpProvider.GetHelpNavigator(p_oForm), p_oHelpProvider.GetHelpKeyword(p_oForm));
+				e.Handled = true;
+			};
 			p_oSaveLoad.HelpKeyword = p_sKey;
 			p_oSaveLoad.UserDefinedHelpFilePath = s_file;
 		}
