@@ -154,6 +154,20 @@ namespace WelmeVia.Tests
         }
 
         [Fact]
+        public void DialogOpensWhereItWasLastClosed()
+        {
+            using (Form form = Open())
+            {
+                form.Location = new System.Drawing.Point(123, 87);
+                form.Close();
+            }
+            using (Form form = Open())
+            {
+                Assert.Equal(new System.Drawing.Point(123, 87), form.Location);
+            }
+        }
+
+        [Fact]
         public void ANamedAttributeSetIsSavedAndLoaded()
         {
             using (Form form = Open())
