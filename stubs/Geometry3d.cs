@@ -63,7 +63,6 @@ namespace Tekla.Structures.Geometry3d
         public Point Point1;
         public Point Point2;
 
-        public LineSegment() : this(new Point(), new Point()) { }
         public LineSegment(Point p1, Point p2) { Point1 = p1; Point2 = p2; }
 
         public double Length() { return Distance.PointToPoint(Point1, Point2); }
@@ -109,8 +108,6 @@ namespace Tekla.Structures.Geometry3d
     {
         private readonly double[,] r = new double[3, 3];
         private readonly double[] t = new double[3];
-
-        public Matrix() { r[0, 0] = r[1, 1] = r[2, 2] = 1.0; }
 
         internal Matrix(double[,] rotation, double[] translation)
         {

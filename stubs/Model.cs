@@ -18,8 +18,6 @@ namespace Tekla.Structures
         public Identifier() { }
         public Identifier(int id) { ID = id; }
 
-        public bool IsValid() { return ID > 0; }
-
         public override bool Equals(object obj)
         {
             Identifier other = obj as Identifier;
@@ -112,13 +110,12 @@ namespace Tekla.Structures.Model
     public class ModelInfo
     {
         public string ModelPath;
-        public string ModelName;
     }
 
     public class Model
     {
         public bool GetConnectionStatus() { return true; }
-        public ModelInfo GetInfo() { return new ModelInfo { ModelPath = World.ModelPath, ModelName = Path.GetFileName(World.ModelPath) }; }
+        public ModelInfo GetInfo() { return new ModelInfo { ModelPath = World.ModelPath }; }
         public bool CommitChanges() { return true; }
         public WorkPlaneHandler GetWorkPlaneHandler() { return new WorkPlaneHandler(); }
         public ModelObjectQuery GetModelObjectSelector() { return new ModelObjectQuery(); }

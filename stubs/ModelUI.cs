@@ -37,7 +37,7 @@ namespace Tekla.Structures.Model.UI
 
     public class Picker
     {
-        public enum PickObjectEnum { PICK_ONE_OBJECT, PICK_ONE_PART }
+        public enum PickObjectEnum { PICK_ONE_PART }
 
         /// <summary>Picks from the selection; with nothing to pick it throws, as a user's interrupt does.</summary>
         public ModelObject PickObject(PickObjectEnum type, string prompt)
@@ -45,7 +45,7 @@ namespace Tekla.Structures.Model.UI
             ModelObjectEnumerator selected = new ModelObjectSelector().GetSelectedObjects();
             while (selected.MoveNext())
             {
-                if (type == PickObjectEnum.PICK_ONE_OBJECT || selected.Current is Part)
+                if (selected.Current is Part)
                 {
                     return selected.Current;
                 }
@@ -77,11 +77,10 @@ namespace Tekla.Structures.Filtering
     public abstract class DataFilterExpression : FilterExpression
     {
         internal abstract object Value(ModelObject modelObject);
-        internal override bool Matches(ModelObject modelObject) { return true; }
     }
 
-    public enum NumericOperatorType { IS_EQUAL, IS_NOT_EQUAL }
-    public enum StringOperatorType { IS_EQUAL, IS_NOT_EQUAL }
+    public enum NumericOperatorType { IS_EQUAL }
+    public enum StringOperatorType { IS_EQUAL }
     public enum BinaryFilterOperatorType { BOOLEAN_AND, BOOLEAN_OR }
 
     public class NumericConstantFilterExpression : DataFilterExpression
@@ -102,16 +101,14 @@ namespace Tekla.Structures.Filtering
     {
         private readonly DataFilterExpression left;
         private readonly DataFilterExpression right;
-        private readonly bool equal;
 
-        public BinaryFilterExpression(DataFilterExpression left, NumericOperatorType op, DataFilterExpression right) : this(left, right, op == NumericOperatorType.IS_EQUAL) { }
-        public BinaryFilterExpression(DataFilterExpression left, StringOperatorType op, DataFilterExpression right) : this(left, right, op == StringOperatorType.IS_EQUAL) { }
+        public BinaryFilterExpression(DataFilterExpression left, NumericOperatorType op, DataFilterExpression right) : this(left, right) { }
+        public BinaryFilterExpression(DataFilterExpression left, StringOperatorType op, DataFilterExpression right) : this(left, right) { }
 
-        private BinaryFilterExpression(DataFilterExpression left, DataFilterExpression right, bool equal)
+        private BinaryFilterExpression(DataFilterExpression left, DataFilterExpression right)
         {
             this.left = left;
             this.right = right;
-            this.equal = equal;
         }
 
         internal override bool Matches(ModelObject modelObject)
@@ -119,7 +116,7 @@ namespace Tekla.Structures.Filtering
             object a = left.Value(modelObject);
             object b = right.Value(modelObject);
             bool same = a is double && b is double ? (double)a == (double)b : Equals(Convert.ToString(a), Convert.ToString(b));
-            return a != null && same == equal;
+            return a != null && same;
         }
     }
 

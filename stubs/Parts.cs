@@ -46,7 +46,6 @@ namespace Tekla.Structures.Model
     {
         public Chamfer Chamfer;
 
-        public ContourPoint() { }
         public ContourPoint(Point point, Chamfer chamfer) : base(point) { Chamfer = chamfer; }
     }
 
@@ -179,12 +178,6 @@ namespace Tekla.Structures.Model
                     return NumberedPosition(PartNumber);
                 case "ASSEMBLY_POS":
                     return NumberedPosition(AssemblyNumber);
-                case "CLASS":
-                    return Class;
-                case "NAME":
-                    return Name;
-                case "PROFILE":
-                    return Profile.ProfileString;
             }
             return null;
         }
@@ -420,7 +413,6 @@ namespace Tekla.Structures.Model
     {
         public ModelObject MainObject;
         public ModelObject SecondaryObject;
-        public bool ShopWeld = true;
     }
 
     public class Assembly : ModelObject

@@ -129,16 +129,13 @@ namespace Tekla.Structures.Plugins
 
         internal static string PluginNameOf(Type formType)
         {
-            foreach (System.Reflection.Assembly assembly in new[] { formType.Assembly })
+            foreach (Type type in formType.Assembly.GetTypes())
             {
-                foreach (Type type in assembly.GetTypes())
+                PluginAttribute plugin = (PluginAttribute)Attribute.GetCustomAttribute(type, typeof(PluginAttribute));
+                PluginUserInterfaceAttribute ui = (PluginUserInterfaceAttribute)Attribute.GetCustomAttribute(type, typeof(PluginUserInterfaceAttribute));
+                if (plugin != null && ui != null && ui.Description == formType.FullName)
                 {
-                    PluginAttribute plugin = (PluginAttribute)Attribute.GetCustomAttribute(type, typeof(PluginAttribute));
-                    PluginUserInterfaceAttribute ui = (PluginUserInterfaceAttribute)Attribute.GetCustomAttribute(type, typeof(PluginUserInterfaceAttribute));
-                    if (plugin != null && ui != null && ui.Description == formType.FullName)
-                    {
-                        return plugin.Name;
-                    }
+                    return plugin.Name;
                 }
             }
             return null;
