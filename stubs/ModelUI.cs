@@ -74,7 +74,7 @@ namespace Tekla.Structures.Filtering
         internal abstract bool Matches(ModelObject modelObject);
     }
 
-    public abstract class DataFilterExpression : FilterExpression
+    public abstract class DataFilterExpression
     {
         internal abstract object Value(ModelObject modelObject);
     }
