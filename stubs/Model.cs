@@ -270,17 +270,6 @@ namespace Tekla.Structures.Model
             return true;
         }
 
-        public bool GetReportProperty(string name, ref int value)
-        {
-            object result = ReportProperty(name);
-            if (!(result is int))
-            {
-                return false;
-            }
-            value = (int)result;
-            return true;
-        }
-
         public bool GetReportProperty(string name, ref double value)
         {
             object result = ReportProperty(name);

@@ -15,19 +15,18 @@ namespace Tekla.Structures.Model
         public enum SolidCreationTypeEnum { NORMAL, RAW }
 
         private readonly List<Prism> prisms;
+        private readonly List<List<List<Point>>> faces = new List<List<List<Point>>>();
 
-        internal Solid(List<Prism> prisms) { this.prisms = prisms; }
-
-        private IEnumerable<List<List<Point>>> Faces()
+        internal Solid(List<Prism> prisms)
         {
+            this.prisms = prisms;
             foreach (Prism prism in prisms)
             {
-                foreach (List<List<Point>> face in prism.Faces())
-                {
-                    yield return face;
-                }
+                faces.AddRange(prism.Faces());
             }
         }
+
+        private IEnumerable<List<List<Point>>> Faces() { return faces; }
 
         private AABB Box()
         {
