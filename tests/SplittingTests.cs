@@ -91,6 +91,22 @@ namespace WelmeVia.Tests
             Assert.Equal(WallModel.Plates().Select(p => p.GetAssembly().Identifier.ID).OrderBy(i => i),
                 wall.GetAssembly().GetSubAssemblies().Cast<Tekla.Structures.Model.Assembly>().Select(a => a.Identifier.ID).OrderBy(i => i));
             Assert.Equal(new[] { "0..3000 x 0..1900", "0..3000 x 2100..3000", "3000..6000 x 0..1900", "3000..6000 x 2100..3000" }, WallModel.PlateExtents());
+
+            foreach (string connection in new[] { "2", "1" })
+            {
+                WallModel.Open();
+                wall = WallModel.WallWithCastUnit();
+
+                WallModel.Split(WallModel.Plugin("beam_classes", WallModel.SplitClass, "wall_connection", connection, "poly_connection", connection), wall);
+
+                copy = WallModel.All<Beam>().Single(b => b.Name == "BOND BEAM" && b.PartNumber.Prefix.Length > 0);
+                List<int> joined = WallModel.Plates().Select(p => p.Identifier.ID).Concat(new[] { copy.Identifier.ID }).OrderBy(i => i).ToList();
+                Assert.Equal(5, joined.Count);
+                if (connection == "2")
+                    Assert.Equal(joined, WallModel.All<Weld>().Where(w => w.MainObject.Identifier.ID == wall.Identifier.ID).Select(w => w.SecondaryObject.Identifier.ID).OrderBy(i => i));
+                else
+                    Assert.Subset(new HashSet<int>(wall.GetAssembly().GetSecondaries().Cast<Part>().Select(p => p.Identifier.ID)), new HashSet<int>(joined));
+            }
         }
 
         [Fact]

@@ -380,12 +380,12 @@ namespace WelmeVia
                 WriteAssemblyConnection(wall, splitParts, boltConnection);
             }
 
-            if (contourConnection == pelnovel.Constants.ConnectionType.WELD)
+            if (contourConnection == pelnovel.Constants.ConnectionType.CAST_UNIT)
             {
                 WriteAssemblyConnection(wall, plates, contourConnection);
             }
 
-            if (boltConnection == pelnovel.Constants.ConnectionType.WELD)
+            if (boltConnection == pelnovel.Constants.ConnectionType.CAST_UNIT)
             {
                 WriteAssemblyConnection(wall, splitParts, boltConnection);
             }
