@@ -38,6 +38,7 @@ namespace Tekla.Structures.Model
         public PlaneEnum Plane = PlaneEnum.MIDDLE;
         public RotationEnum Rotation = RotationEnum.FRONT;
         public DepthEnum Depth = DepthEnum.MIDDLE;
+        public double PlaneOffset, RotationOffset, DepthOffset;
     }
 
     public class Chamfer { }
@@ -105,7 +106,7 @@ namespace Tekla.Structures.Model
             Material = new Material { MaterialString = Material.MaterialString };
             PartNumber = new NumberingSeries { Prefix = PartNumber.Prefix, StartNumber = PartNumber.StartNumber };
             AssemblyNumber = new NumberingSeries { Prefix = AssemblyNumber.Prefix, StartNumber = AssemblyNumber.StartNumber };
-            Position = new Position { Plane = Position.Plane, Rotation = Position.Rotation, Depth = Position.Depth };
+            Position = new Position { Plane = Position.Plane, Rotation = Position.Rotation, Depth = Position.Depth, PlaneOffset = Position.PlaneOffset, RotationOffset = Position.RotationOffset, DepthOffset = Position.DepthOffset };
         }
 
         /// <summary>A new part is the main part of a new assembly.</summary>

@@ -27,6 +27,10 @@ namespace WelmeVia.Tests
             Assert.Equal(PolygonOperation.ComparePolygonTypeEnum.POL1_COLLIDE_POL2, operation.CsCmpTwoPolygons(wall, Rectangle(90, 10, 120, 20)));
             Assert.Equal(PolygonOperation.ComparePolygonTypeEnum.POL1_OUTSIDE_POL2, operation.CsCmpTwoPolygons(wall, Rectangle(100, 10, 120, 20)));
             Assert.Equal(PolygonOperation.ComparePolygonTypeEnum.POL1_EQUAL_POL2, operation.CsCmpTwoPolygons(wall, Rectangle(0, 0, 100, 100)));
+
+            List<Polygon> shapes = new List<Polygon>(), holes = new List<Polygon>();
+            Tools.SeparatePolygons(ref shapes, ref holes, new List<List<Point>> { Geo.ConvertListPointsFromPolygon(Rectangle(10, 10, 20, 20)), Geo.ConvertListPointsFromPolygon(wall) });
+            Assert.Equal(new[] { 1, 1 }, new[] { shapes.Count, holes.Count });
         }
 
         [Fact]
@@ -43,6 +47,10 @@ namespace WelmeVia.Tests
             List<PolygonOperation.PolygonWithHoles> common = operation.PolygonOperations(wall, Rectangle(50, 50, 150, 150), PolygonOperation.PolygonOperationsEnum.INTERSECT);
             List<Point> corners = Assert.Single(common).contourPolygon.Points.Cast<Point>().ToList();
             Assert.Equal(new[] { 50.0, 100.0 }, new[] { corners.Min(p => p.X), corners.Max(p => p.X) });
+
+            Polygon widened = Rectangle(0, 0, 100, 100);
+            PolygonOperation.PolygonOffset(widened, new List<double> { 10, 0, 0, 0 }, false, false);
+            Assert.Equal(new[] { new Point(0, -10), new Point(100, -10), new Point(100, 100), new Point(0, 100) }, widened.Points.Cast<Point>());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using Tekla.Structures.Plugins;
 using Xunit;
@@ -19,6 +20,13 @@ namespace WelmeVia.Tests
 
             Assert.Equal(new[] { "0..3000 x 0..1999.87", "0..3000 x 2000.13..3000", "3000..6000 x 0..1999.87", "3000..6000 x 2000.13..3000" }, WallModel.PlateExtents());
             Assert.All(WallModel.Plates(), p => Assert.Equal("200", p.Profile.ProfileString));
+
+            // a poly-beam post cuts once: its joint opens by the play and holds no piece
+            WallModel.Open();
+            wall = WallModel.Wall();
+            wall.GetAssembly().Add(WallModel.PolyBeam("300*300", WallModel.SplitClass, "POST", new Point(3000, 0, 0), new Point(3000, 0, 1500), new Point(3000, 0, 3000)));
+            WallModel.Split(WallModel.Plugin("vert_play_type", "1", "vert_play_val", "50"), wall);
+            Assert.Equal(new[] { "0..2975 x 0..3000", "3025..6000 x 0..3000" }, WallModel.PlateExtents());
         }
 
         [Fact]
@@ -78,11 +86,15 @@ namespace WelmeVia.Tests
             WallModel.Open();
             Beam wall = WallModel.WallWithCastUnit();
             Beam embed = WallModel.Beam(4000, 0, 1950, 4100, 0, 1950, "50*50", "9", "EMBED");
+            Beam bond = WallModel.All<Beam>().Single(b => b.Name == "BOND BEAM");
+            bond.Position.DepthOffset = 25;
+            bond.Modify();
 
             WallModel.Split(WallModel.Plugin("beam_classes", WallModel.SplitClass, "embed_classes", "9",
                 "embed_connection", "1", "wall_connection", "3", "poly_connection", "2"), wall);
 
             Beam copy = WallModel.All<Beam>().Single(b => b.Name == "BOND BEAM" && b.PartNumber.Prefix.Length > 0);
+            Assert.Equal(25, copy.Position.DepthOffset);
             List<Beam> embeds = WallModel.All<Beam>().Where(b => b.Name == "EMBED" && b.Identifier.ID != embed.Identifier.ID).ToList();
             Assert.Equal(2, embeds.Count);
             List<Weld> welds = WallModel.All<Weld>();
@@ -107,6 +119,13 @@ namespace WelmeVia.Tests
                 else
                     Assert.Subset(new HashSet<int>(wall.GetAssembly().GetSecondaries().Cast<Part>().Select(p => p.Identifier.ID)), new HashSet<int>(joined));
             }
+
+            // a poly-beam embed, copied into the beam and into its piece, both moved by the offset
+            WallModel.Open();
+            wall = WallModel.WallWithCastUnit();
+            WallModel.PolyBeam("50*50", "9", "EMBED", new Point(4000, 0, 1950), new Point(4100, 0, 1950));
+            WallModel.Split(WallModel.Plugin("beam_classes", WallModel.SplitClass, "embed_classes", "9", "offset_x", "500"), wall);
+            Assert.Equal(new[] { "4000..4100 x 1925..1975", "4500..4600 x 1925..1975", "4500..4600 x 1925..1975" }, WallModel.All<PolyBeam>().Select(WallModel.Extent).OrderBy(e => e));
         }
 
         [Fact]
@@ -259,8 +278,9 @@ namespace WelmeVia.Tests
             WallModel.Open();
             Beam wall = WallModel.WallWithCastUnit();
 
-            WallModel.Split(WallModel.Plugin("split_classes", ""), wall);
+            WallModel.Split(WallModel.Plugin("split_classes", "", "beam_classes", WallModel.SplitClass), wall);
             Assert.Equal(new[] { "0..6000 x 0..3000" }, WallModel.PlateExtents());
+            Assert.Equal(2, WallModel.All<Beam>().Count(b => b.Name == "BOND BEAM"));
 
             WallModel.Plates().ForEach(p => p.Delete());
             typeof(CSBrickWallSplittingPlugin).GetMethod("SplittingWallClick", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -31,6 +31,18 @@ namespace WelmeVia.Tests
             return beam;
         }
 
+        public static PolyBeam PolyBeam(string profile, string partClass, string name, params Point[] points)
+        {
+            PolyBeam beam = new PolyBeam { Class = partClass, Name = name };
+            beam.Profile.ProfileString = profile;
+            foreach (Point point in points)
+            {
+                beam.Contour.AddContourPoint(new ContourPoint(point, null));
+            }
+            beam.Insert();
+            return beam;
+        }
+
         /// <summary>A 6000 x 3000 wall, 200 thick, along X from the origin, standing on Z = 0.</summary>
         public static Beam Wall()
         {

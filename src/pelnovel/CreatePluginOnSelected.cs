@@ -843,7 +843,7 @@ namespace pelnovel
 				}
 				else
 				{
-					this.FilterName = this.m_computerSelectionUserControl.SelectedItem.ToString();
+					this.FilterName = Convert.ToString(this.m_computerSelectionUserControl.SelectedItem);
 					this.m_computerSelectionUserControl.Items.Clear();
 					this.m_computerSelectionUserControl.Items.AddRange(this.GetEnvironments(this.m_aCompanies).ToArray());
 					this.SetFilterName(this.FilterName);

@@ -56,7 +56,7 @@ namespace pelnovel
 
 		public static Position CopyPosition(Position p_oPosition)
 		{
-			return new Position { Plane = p_oPosition.Plane, Rotation = p_oPosition.Rotation, Depth = p_oPosition.Depth };
+			return new Position { Plane = p_oPosition.Plane, Rotation = p_oPosition.Rotation, Depth = p_oPosition.Depth, PlaneOffset = p_oPosition.PlaneOffset, RotationOffset = p_oPosition.RotationOffset, DepthOffset = p_oPosition.DepthOffset };
 		}
 
 		/// <summary>

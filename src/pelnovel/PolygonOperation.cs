@@ -145,9 +145,11 @@ namespace pelnovel
 				int i_previous = (i + i_count - 1) % i_count;
 				bool b_hasPrevious = !p_bOpen || i > 0;
 				bool b_hasNext = !p_bOpen || i < i_count - 1;
-				Vector oPrevious = b_hasPrevious ? EdgeNormal(aPoints[i_previous], aPoints[i]) * (d_sign * p_aOffsets[i_previous]) : null;
-				Vector oNext = b_hasNext ? EdgeNormal(aPoints[i], aPoints[(i + 1) % i_count]) * (d_sign * p_aOffsets[i]) : null;
-				Vector oMove = oPrevious == null ? oNext : oNext == null ? oPrevious : CornerMove(oPrevious, oNext);
+				Vector oPrevious = b_hasPrevious ? EdgeNormal(aPoints[i_previous], aPoints[i]) : null;
+				Vector oNext = b_hasNext ? EdgeNormal(aPoints[i], aPoints[(i + 1) % i_count]) : null;
+				double d_previous = b_hasPrevious ? d_sign * p_aOffsets[i_previous] : 0.0;
+				double d_next = b_hasNext ? d_sign * p_aOffsets[i] : 0.0;
+				Vector oMove = oPrevious == null ? oNext * d_next : oNext == null ? oPrevious * d_previous : CornerMove(oPrevious, d_previous, oNext, d_next);
 				Point oPoint = p_oPolygon.Points[i] as Point;
 				oPoint.X += oMove.X;
 				oPoint.Y += oMove.Y;
@@ -160,18 +162,16 @@ namespace pelnovel
 		}
 
 		/// <summary>
-		/// The move of a corner that puts it on both offset edges
+		/// The move of a corner that puts it on both offset edges (given by their unit normals and distances)
 		/// </summary>
-		private static Vector CornerMove(Vector p_oPrevious, Vector p_oNext)
+		private static Vector CornerMove(Vector p_oPrevious, double p_dPrevious, Vector p_oNext, double p_dNext)
 		{
 			double d_cross = p_oPrevious.X * p_oNext.Y - p_oPrevious.Y * p_oNext.X;
 			if (Math.Abs(d_cross) < 1e-12)
 			{
-				return p_oNext;
+				return p_oNext * p_dNext;
 			}
-			double d_a = p_oPrevious.Dot(p_oPrevious);
-			double d_b = p_oNext.Dot(p_oNext);
-			return new Vector((d_a * p_oNext.Y - d_b * p_oPrevious.Y) / d_cross, (d_b * p_oPrevious.X - d_a * p_oNext.X) / d_cross, 0.0);
+			return new Vector((p_dPrevious * p_oNext.Y - p_dNext * p_oPrevious.Y) / d_cross, (p_dNext * p_oPrevious.X - p_dPrevious * p_oNext.X) / d_cross, 0.0);
 		}
 	}
 }

@@ -39,8 +39,9 @@ namespace pelnovel
 
 		private void OnClosed(object sender, FormClosedEventArgs e)
 		{
+			Point oLocation = this.m_oForm.WindowState == FormWindowState.Normal ? this.m_oForm.Location : this.m_oForm.RestoreBounds.Location;
 			Directory.CreateDirectory(Path.GetDirectoryName(this.m_sFile));
-			File.WriteAllText(this.m_sFile, this.m_oForm.Location.X.ToString(CultureInfo.InvariantCulture) + " " + this.m_oForm.Location.Y.ToString(CultureInfo.InvariantCulture));
+			File.WriteAllText(this.m_sFile, oLocation.X.ToString(CultureInfo.InvariantCulture) + " " + oLocation.Y.ToString(CultureInfo.InvariantCulture));
 		}
 	}
 }

@@ -253,7 +253,7 @@ namespace WelmeVia
 
                 //List of compare parts
                 List<Part> compareParts = new List<Part>();
-                if (randomListClass.Count > 0 || randomListName.Count > 0)
+                if (fixedListClass.Count > 0 || fixedListName.Count > 0)
                 {
                     //list fixed part by class and name
                     FilteringPartsByClassNameCutLines(selectedExistingWall,
@@ -1185,8 +1185,8 @@ namespace WelmeVia
                 {
                     Point point = centerLine[i] as Point;
                     polyBeamCutLine.AddCutPoint(point);
-                    cutLines.Add(polyBeamCutLine);
                 }
+                cutLines.Add(polyBeamCutLine);
                 return;
             }
 
@@ -2077,10 +2077,11 @@ namespace WelmeVia
                     pelnovel.Model.CopyPartData(newPolyBeam, item);
                     foreach (ContourPoint point in (item as PolyBeam).Contour.ContourPoints)
                     {
-                        point.X += vec.X;
-                        point.Y += vec.Y;
-                        point.Z += vec.Z;
-                        newPolyBeam.AddContourPoint(point);
+                        ContourPoint newPoint = new ContourPoint(new Point(point.X, point.Y, point.Z), point.Chamfer);
+                        newPoint.X += vec.X;
+                        newPoint.Y += vec.Y;
+                        newPoint.Z += vec.Z;
+                        newPolyBeam.AddContourPoint(newPoint);
                     }
 
                     Part newPart = newPolyBeam;
@@ -2203,10 +2204,11 @@ namespace WelmeVia
                     pelnovel.Model.CopyPartData(newPolyBeam, item);
                     foreach (ContourPoint point in (item as PolyBeam).Contour.ContourPoints)
                     {
-                        point.X += vec.X;
-                        point.Y += vec.Y;
-                        point.Z += vec.Z;
-                        newPolyBeam.AddContourPoint(point);
+                        ContourPoint newPoint = new ContourPoint(new Point(point.X, point.Y, point.Z), point.Chamfer);
+                        newPoint.X += vec.X;
+                        newPoint.Y += vec.Y;
+                        newPoint.Z += vec.Z;
+                        newPolyBeam.AddContourPoint(newPoint);
                     }
 
                     Part newPart = newPolyBeam;

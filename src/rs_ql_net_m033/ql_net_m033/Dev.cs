@@ -212,6 +212,7 @@ namespace WelmeVia
                                         if (!holes.Contains(basicGeometries[polyTwo]))
                                         {
                                             holes.Add(basicGeometries[polyTwo]);
+                                            shapes.Remove(basicGeometries[polyTwo]);
                                             currentDelPolygons.Add(polyTwo);
                                         }
                                     }
