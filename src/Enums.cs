@@ -1,6 +1,3 @@
-using Tekla.Structures;
-using T3D = Tekla.Structures.Geometry3d;
-
 namespace WelmeVia
 {
     #region Enums
