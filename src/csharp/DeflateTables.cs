@@ -4,17 +4,17 @@ using System.IO;
 internal static class DeflateTables
 {
     /// <summary>Order in which code-length code lengths are stored in a dynamic block header.</summary>
-    internal static readonly int[] atj = { 16, 17, 18, 0, 8, 7, 9, 6, 10, 5, 11, 4, 12, 3, 13, 2, 14, 1, 15 };
+    internal static readonly int[] CodeLengthOrder = { 16, 17, 18, 0, 8, 7, 9, 6, 10, 5, 11, 4, 12, 3, 13, 2, 14, 1, 15 };
 
     /// <summary>Base distances of the 30 distance codes.</summary>
-    internal static readonly int[] atm =
+    internal static readonly int[] DistanceBase =
     {
         1, 2, 3, 4, 5, 7, 9, 13, 17, 25, 33, 49, 65, 97, 129, 193, 257, 385, 513, 769,
         1025, 1537, 2049, 3073, 4097, 6145, 8193, 12289, 16385, 24577
     };
 
     /// <summary>Extra bit counts of the 30 distance codes.</summary>
-    internal static readonly int[] atn =
+    internal static readonly int[] DistanceExtraBits =
     {
         0, 0, 0, 0, 1, 1, 2, 2, 3, 3, 4, 4, 5, 5, 6, 6, 7, 7, 8, 8,
         9, 9, 10, 10, 11, 11, 12, 12, 13, 13
@@ -28,10 +28,10 @@ internal static class DeflateTables
     };
 
     /// <summary>Code trees of the fixed Huffman block type.</summary>
-    internal static readonly CodeTrees ati = CreateFixedTrees();
+    internal static readonly CodeTrees FixedTrees = CreateFixedTrees();
 
     /// <summary>Gets the base length and extra bit count of a length symbol.</summary>
-    internal static void atv(int symbol, out int baseValue, out int extraBits)
+    internal static void GetLengthBase(int symbol, out int baseValue, out int extraBits)
     {
         if (symbol < 257 || symbol > 285)
         {
@@ -42,7 +42,7 @@ internal static class DeflateTables
     }
 
     /// <summary>Creates one code entry per symbol from a table of code lengths.</summary>
-    internal static CodeEntry[] atq(int[] codeLengths)
+    internal static CodeEntry[] CreateCodes(int[] codeLengths)
     {
         CodeEntry[] codes = new CodeEntry[codeLengths.Length];
         for (int i = 0; i < codes.Length; i++)
@@ -53,8 +53,8 @@ internal static class DeflateTables
         return codes;
     }
 
-    /// <summary>Turns entries whose symbol field holds the code length into the form returned by atq.</summary>
-    internal static void atr(CodeEntry[] codes)
+    /// <summary>Turns entries whose symbol field holds the code length into the form returned by CreateCodes.</summary>
+    internal static void TakeLengthsFromSymbols(CodeEntry[] codes)
     {
         for (int i = 0; i < codes.Length; i++)
         {
@@ -64,16 +64,16 @@ internal static class DeflateTables
     }
 
     /// <summary>Builds the literal/length and distance trees from their code tables.</summary>
-    internal static CodeTrees ats(CodeEntry[] literalCodes, CodeEntry[] distanceCodes)
+    internal static CodeTrees BuildTrees(CodeEntry[] literalCodes, CodeEntry[] distanceCodes)
     {
         CodeTrees trees = new CodeTrees();
-        trees.literalTree = att(literalCodes);
-        trees.distanceTree = att(distanceCodes);
+        trees.literalTree = BuildTree(literalCodes);
+        trees.distanceTree = BuildTree(distanceCodes);
         return trees;
     }
 
     /// <summary>Builds the canonical Huffman decoding tree, most significant code bit first.</summary>
-    internal static HuffmanNode att(CodeEntry[] codes)
+    internal static HuffmanNode BuildTree(CodeEntry[] codes)
     {
         int maxLength = 0;
         foreach (CodeEntry entry in codes)
@@ -147,6 +147,6 @@ internal static class DeflateTables
         {
             distanceLengths[i] = 5;
         }
-        return ats(atq(literalLengths), atq(distanceLengths));
+        return BuildTrees(CreateCodes(literalLengths), CreateCodes(distanceLengths));
     }
 }

@@ -100,7 +100,7 @@ internal sealed class Inflater
             else if (blockType == FixedBlock)
             {
                 storedRemaining = 0;
-                codeTrees = DeflateTables.ati;
+                codeTrees = DeflateTables.FixedTrees;
                 blockDone = false;
             }
             else if (blockType == DynamicBlock)
@@ -109,7 +109,7 @@ internal sealed class Inflater
                 CodeEntry[] distanceCodes;
                 ReadDynamicTables(bitReader, out literalCodes, out distanceCodes);
                 storedRemaining = 0;
-                codeTrees = DeflateTables.ats(literalCodes, distanceCodes);
+                codeTrees = DeflateTables.BuildTrees(literalCodes, distanceCodes);
                 blockDone = false;
             }
             else
@@ -234,7 +234,7 @@ internal sealed class Inflater
         {
             int baseValue;
             int extraBits;
-            DeflateTables.atv(symbol, out baseValue, out extraBits);
+            DeflateTables.GetLengthBase(symbol, out baseValue, out extraBits);
             if (extraBits > 0)
             {
                 return baseValue + reader.ReadBits(extraBits);
@@ -245,8 +245,8 @@ internal sealed class Inflater
         private static int ReadDistance(BitReader reader, HuffmanNode tree)
         {
             int code = DecodeSymbol(reader, tree);
-            int baseValue = DeflateTables.atm[code];
-            int extraBits = DeflateTables.atn[code];
+            int baseValue = DeflateTables.DistanceBase[code];
+            int extraBits = DeflateTables.DistanceExtraBits[code];
             if (extraBits > 0)
             {
                 return baseValue + reader.ReadBits(extraBits);
@@ -259,7 +259,7 @@ internal sealed class Inflater
             int literalCount = reader.ReadBits(5) + 257;
             int distanceCount = reader.ReadBits(5) + 1;
             int codeLengthCount = reader.ReadBits(4) + 4;
-            int[] order = DeflateTables.atj;
+            int[] order = DeflateTables.CodeLengthOrder;
             int[] codeLengths = new int[19];
 
             for (int i = 0; i < codeLengthCount; i++)
@@ -267,7 +267,7 @@ internal sealed class Inflater
                 codeLengths[order[i]] = reader.ReadBits(3);
             }
 
-            HuffmanNode codeLengthTree = DeflateTables.att(DeflateTables.atq(codeLengths));
+            HuffmanNode codeLengthTree = DeflateTables.BuildTree(DeflateTables.CreateCodes(codeLengths));
             int[] lengths = ReadCodeLengths(reader, codeLengthTree, literalCount + distanceCount);
 
             literalCodes = new CodeEntry[literalCount];
@@ -275,14 +275,14 @@ internal sealed class Inflater
             {
                 literalCodes[i].symbol = lengths[i];
             }
-            DeflateTables.atr(literalCodes);
+            DeflateTables.TakeLengthsFromSymbols(literalCodes);
 
             distanceCodes = new CodeEntry[distanceCount];
             for (int i = 0; i < distanceCount; i++)
             {
                 distanceCodes[i].symbol = lengths[i + literalCount];
             }
-            DeflateTables.atr(distanceCodes);
+            DeflateTables.TakeLengthsFromSymbols(distanceCodes);
         }
 
         private static int[] ReadCodeLengths(BitReader reader, HuffmanNode tree, int count)
