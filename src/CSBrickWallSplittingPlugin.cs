@@ -55,9 +55,9 @@ namespace WelmeVia
 
         private List<CutObject> otherCutPlanesAndFittings;
 
-        private string partClass;
+        private string partPosition;
 
-        private string partName;
+        private string assemblyPosition;
         #endregion
 
         private double DistanceTopBottom
@@ -143,9 +143,8 @@ namespace WelmeVia
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string Message = ex.Message;
             }
 
             return true;
@@ -197,28 +196,28 @@ namespace WelmeVia
                 this.currentP = selectedExistingWall;
                 this.currentP.Select();
                 this.GetCurrentMacroData();
-                List<string> randomListClass = new List<string>();
-                pelnovel.Input.ParseStringList(this.data.cutClassList, ref randomListClass);
-                List<string> randomListName = new List<string>();
-                pelnovel.Input.ParseStringList(this.data.cutNameList, ref randomListName);
+                List<string> cutListClass = new List<string>();
+                pelnovel.Input.ParseStringList(this.data.cutClassList, ref cutListClass);
+                List<string> cutListName = new List<string>();
+                pelnovel.Input.ParseStringList(this.data.cutNameList, ref cutListName);
 
-                List<string> fixedListClass = new List<string>();
-                pelnovel.Input.ParseStringList(this.data.beamClassList, ref fixedListClass);
-                List<string> fixedListName = new List<string>();
-                pelnovel.Input.ParseStringList(this.data.beamNameList, ref fixedListName);
+                List<string> beamListClass = new List<string>();
+                pelnovel.Input.ParseStringList(this.data.beamClassList, ref beamListClass);
+                List<string> beamListName = new List<string>();
+                pelnovel.Input.ParseStringList(this.data.beamNameList, ref beamListName);
                 
-                List<string> timberListClass = new List<string>();
-                pelnovel.Input.ParseStringList(this.data.embedClassList, ref timberListClass);
-                List<string> timberListName = new List<string>();
-                pelnovel.Input.ParseStringList(this.data.embedNameList, ref timberListName);
+                List<string> embedListClass = new List<string>();
+                pelnovel.Input.ParseStringList(this.data.embedClassList, ref embedListClass);
+                List<string> embedListName = new List<string>();
+                pelnovel.Input.ParseStringList(this.data.embedNameList, ref embedListName);
 
                 //global coordinate
                 modifiedCS = new CoordinateSystem();
                 CoordinateSystem wcs = GetReferenceCoordinateSystem(currentP);
                 if (currentP.GetType() == typeof(ContourPlate))
                 {
-                    wcs.AxisY = new Vector((wcs.AxisY as Point).Z, (wcs.AxisY as Point).Y,
-                        -(wcs.AxisY as Point).X);
+                    wcs.AxisY = new Vector(wcs.AxisY.Z, wcs.AxisY.Y,
+                        -wcs.AxisY.X);
                 }
 
                 Vector distance = new Vector(this.data.offsetX, this.data.offsetY, this.data.offsetZ);
@@ -241,30 +240,30 @@ namespace WelmeVia
                 {
                     Assembly assembly = selectedExistingWall.GetAssembly();
 
-                    NumberingCutLines(assembly, randomListClass, randomListName, ref cutLines);
+                    GetCutLinesFromAssembly(assembly, cutListClass, cutListName, ref cutLines);
                 }
                 else
                 {
-                    if (randomListClass.Count > 0 || randomListName.Count > 0)
+                    if (cutListClass.Count > 0 || cutListName.Count > 0)
                     {
-                        FilteringCutLines(selectedExistingWall, randomListClass, randomListName, ref cutLines);
+                        FilteringCutLines(selectedExistingWall, cutListClass, cutListName, ref cutLines);
                     }
                 }
 
                 //List of compare parts
                 List<Part> compareParts = new List<Part>();
-                if (fixedListClass.Count > 0 || fixedListName.Count > 0)
+                if (beamListClass.Count > 0 || beamListName.Count > 0)
                 {
                     //list fixed part by class and name
-                    FilteringPartsByClassNameCutLines(selectedExistingWall,
-                        fixedListClass, fixedListName, ref compareParts);
+                    FilteringBeamsByClassName(selectedExistingWall,
+                        beamListClass, beamListName, ref compareParts);
                 }
 
-                List<Part> timberParts = new List<Part>();
-                if (timberListClass.Count > 0 || timberListName.Count > 0)
+                List<Part> embedParts = new List<Part>();
+                if (embedListClass.Count > 0 || embedListName.Count > 0)
                 {
-                    FilteringBundleByClassNameCutLines(selectedExistingWall,
-                        timberListClass, timberListName, ref timberParts);
+                    FilteringEmbedsByClassName(selectedExistingWall,
+                        embedListClass, embedListName, ref embedParts);
                 }
 
                 List<List<Point>> facePoints = new List<List<Point>>();
@@ -274,7 +273,7 @@ namespace WelmeVia
                 CuttingMethod(facePoints, cutLines, ref createdCutPolygons);
 
                 this.allSplitParts = new List<Part>();
-                CreateSplitBeams(ref this.allSplitParts, compareParts, timberParts, defVect);
+                CreateSplitBeams(ref this.allSplitParts, compareParts, embedParts, defVect);
 
                 this.data.RefreshSelectedPartUdas();
 
@@ -290,18 +289,18 @@ namespace WelmeVia
                         this.data.ignoredVerticalOverlaps,
                         this.data.verticalPlayValue);
 
-                    if (this.data.createWallsAs == 1)
+                    if (this.data.createWallsAs == (int)WallsCreateAs.POLYGON_PLATE)
                         CreateFinalOutputPolygons(ref this.createdPlates,
                             item,
                             this.allSplitParts,
-                            ref timberParts,
+                            ref embedParts,
                             this.DistanceTopBottom,
                             defVect);
-                    else if (this.data.createWallsAs == 2)
+                    else if (this.data.createWallsAs == (int)WallsCreateAs.BEAM_PROFILE)
                         CreateFinalOutputPieces(ref this.createdPlates,
                             item,
                             this.allSplitParts,
-                            ref timberParts,
+                            ref embedParts,
                             this.DistanceTopBottom,
                             defVect);
                 }
@@ -356,11 +355,11 @@ namespace WelmeVia
         {
             if (this.currentP != null)
             {
-                this.currentP.GetReportProperty(ResourceStrings.LookupString(23613), ref partClass);
-                this.currentP.GetReportProperty(ResourceStrings.LookupString(23604), ref partName);
+                this.currentP.GetReportProperty(ResourceStrings.LookupString(23613), ref partPosition);
+                this.currentP.GetReportProperty(ResourceStrings.LookupString(23604), ref assemblyPosition);
 
-                RemoveText(ref partClass);
-                RemoveText(ref partName);
+                RemoveText(ref partPosition);
+                RemoveText(ref assemblyPosition);
             }
         }
 
@@ -368,16 +367,16 @@ namespace WelmeVia
 
         #region Main Wall
 
-        private void WriteConnectionForOriginalPart(Part wall, List<ModelObject> plates, List<Part> splitParts, pelnovel.Constants.ConnectionType contourConnection, pelnovel.Constants.ConnectionType boltConnection)
+        private void WriteConnectionForOriginalPart(Part wall, List<ModelObject> plates, List<Part> splitParts, pelnovel.Constants.ConnectionType contourConnection, pelnovel.Constants.ConnectionType beamConnection)
         {
             if (contourConnection == pelnovel.Constants.ConnectionType.WELD)
             {
                 WriteAssemblyConnection(wall, plates, contourConnection);
             }
 
-            if (boltConnection == pelnovel.Constants.ConnectionType.WELD)
+            if (beamConnection == pelnovel.Constants.ConnectionType.WELD)
             {
-                WriteAssemblyConnection(wall, splitParts, boltConnection);
+                WriteAssemblyConnection(wall, splitParts, beamConnection);
             }
 
             if (contourConnection == pelnovel.Constants.ConnectionType.CAST_UNIT)
@@ -385,9 +384,9 @@ namespace WelmeVia
                 WriteAssemblyConnection(wall, plates, contourConnection);
             }
 
-            if (boltConnection == pelnovel.Constants.ConnectionType.CAST_UNIT)
+            if (beamConnection == pelnovel.Constants.ConnectionType.CAST_UNIT)
             {
-                WriteAssemblyConnection(wall, splitParts, boltConnection);
+                WriteAssemblyConnection(wall, splitParts, beamConnection);
             }
 
             if (contourConnection == pelnovel.Constants.ConnectionType.SUBASSEMBLY)
@@ -395,9 +394,9 @@ namespace WelmeVia
                 WriteAssemblyConnection(wall, plates, contourConnection);
             }
 
-            if (boltConnection == pelnovel.Constants.ConnectionType.SUBASSEMBLY)
+            if (beamConnection == pelnovel.Constants.ConnectionType.SUBASSEMBLY)
             {
-                WriteAssemblyConnection(wall, splitParts, boltConnection);
+                WriteAssemblyConnection(wall, splitParts, beamConnection);
             }
         }
 
@@ -469,11 +468,11 @@ namespace WelmeVia
 
                     foreach (Part embed in embeds)
                     {
-                        Point tmp_P = GetCOG(embed);
-                        tmp_P = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.GetTranspose().Transform(tmp_P);
-                        tmp_P.Z = 0;
+                        Point centre = GetCOG(embed);
+                        centre = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.GetTranspose().Transform(centre);
+                        centre.Z = 0;
 
-                        if (!Geo.IsPointInsideBoundingBox(tmp_P, beamSolid.MinimumPoint, beamSolid.MaximumPoint)) continue;
+                        if (!Geo.IsPointInsideBoundingBox(centre, beamSolid.MinimumPoint, beamSolid.MaximumPoint)) continue;
 
                         beamEmbeds.Add(embed);
                     }
@@ -519,9 +518,8 @@ namespace WelmeVia
                     ParallelAssemblyConnection(ref newBeam, beamEmbeds, embedConnection, vec);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string Message = ex.Message;
             }
         }
 
@@ -535,7 +533,7 @@ namespace WelmeVia
         /// <param name="secondPart"></param>
         private List<CutLine> GetCutlinesFromSelectedParts(List<CutLine> cutLines, Part secondPart)
         {
-            List<CutLine> selecectedCutLines = new List<CutLine>();
+            List<CutLine> selectedCutLines = new List<CutLine>();
 
             if (cutLines != null && secondPart != null)
             {
@@ -543,11 +541,11 @@ namespace WelmeVia
                 {
                     if (!IsVisibleMainPart(secondPart, item))
                         continue;
-                    selecectedCutLines.Add(item);
+                    selectedCutLines.Add(item);
                 }
             }
 
-            return selecectedCutLines;
+            return selectedCutLines;
         }
         
         private List<Part> GetSelectedParts(List<Part> first, Part second)
@@ -566,25 +564,9 @@ namespace WelmeVia
             return result;
         }
 
-        private List<Part> GetSelectedParts2(List<Part> first, Part second)
-        {
-            List<Part> result = new List<Part>();
-
-            if (first != null && second != null)
-            {
-                foreach (Part item in first)
-                {
-                    if (!IsPartInPart(second, item)) continue;
-                    result.Add(item);
-                }
-            }
-
-            return result;
-        }
-
         private bool IsVisibleMainPart(Part mainPart, CutLine cutLine)
         {
-            bool isV = false;
+            bool result = false;
             if (mainPart != null)
             {
                 if (cutLine != null)
@@ -612,27 +594,27 @@ namespace WelmeVia
                             isVisible = true;
                     }
 
-                    isV = isVisible;
+                    result = isVisible;
                 }
             }
 
-            return isV;
+            return result;
         }
 
         private bool IsPartInPart(Part partToCheck, Part cutpartToCheckWith)
         {
-            bool isV = false;
+            bool result = false;
             if (partToCheck != null)
             {
                 if (cutpartToCheckWith != null)
                 {
-                    FaceEnumerator oFaceEnumerator2;
+                    FaceEnumerator faceEnumerator;
                     
-                    oFaceEnumerator2 = cutpartToCheckWith.GetSolid().GetFaceEnumerator();
+                    faceEnumerator = cutpartToCheckWith.GetSolid().GetFaceEnumerator();
                     
-                    while (oFaceEnumerator2.MoveNext())
+                    while (faceEnumerator.MoveNext())
                     {
-                        LoopEnumerator oLoopEnum = oFaceEnumerator2.Current.GetLoopEnumerator();
+                        LoopEnumerator oLoopEnum = faceEnumerator.Current.GetLoopEnumerator();
                         if (oLoopEnum == null)
                             continue;
 
@@ -655,12 +637,12 @@ namespace WelmeVia
                 }
             }
 
-            return isV;
+            return result;
         }
 
         private CoordinateSystem GetReferenceCoordinateSystem(Part part)
         {
-            Tekla.Structures.Geometry3d.CoordinateSystem tmp_CS = null;
+            Tekla.Structures.Geometry3d.CoordinateSystem coordinateSystem = null;
 
             if (part != null)
             {
@@ -670,22 +652,22 @@ namespace WelmeVia
 
                 foreach (Point point in points)
                 {
-                    listPoints.Add(point as Point);
+                    listPoints.Add(point);
                 }
 
                 if (listPoints.Count > 1)
                 {
-                    Point tmpOrigin = listPoints[0] as Point;
+                    Point origin = listPoints[0];
 
-                    Point pt1 = listPoints[1] as Point;
+                    Point pt1 = listPoints[1];
 
-                    Point pt2 = tmpOrigin + new Vector(0, 0, 100);
+                    Point pt2 = origin + new Vector(0, 0, 100);
 
-                    tmp_CS = new CoordinateSystem(tmpOrigin, new Vector(pt1 - tmpOrigin), new Vector(pt2 - tmpOrigin));
+                    coordinateSystem = new CoordinateSystem(origin, new Vector(pt1 - origin), new Vector(pt2 - origin));
                 }
             }
 
-            return tmp_CS;
+            return coordinateSystem;
         }
         #endregion
 
@@ -693,30 +675,30 @@ namespace WelmeVia
         /// <summary>
         /// Filter parts of the model by class and name
         /// </summary>
-        /// <param name="exitingBrickWall"></param>
+        /// <param name="existingBrickWall"></param>
         /// <param name="classList"></param>
         /// <param name="nameList"></param>
         /// <param name="result"></param>
-        private void FilteringParts(Part exitingBrickWall, List<string> classList, List<string> nameList, ref List<Part> result)
+        private void FilteringParts(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<Part> result)
         {
-            if (exitingBrickWall == null)
+            if (existingBrickWall == null)
                 return;
 
             if (classList.Count > 0 || nameList.Count > 0)
             {
                 result.Clear();
 
-                List<Part> piccessToSelect = new List<Part>();
+                List<Part> partsToSelect = new List<Part>();
 
-                GetMainPartAssembly(exitingBrickWall);
+                GetMainPartAssembly(existingBrickWall);
 
                 if (!this.topBottom)
                 {
-                    piccessToSelect.Clear();
-                    FilteringParts(classList, nameList, ref piccessToSelect);
+                    partsToSelect.Clear();
+                    FilteringParts(classList, nameList, ref partsToSelect);
                 }
 
-                foreach (Part piece in piccessToSelect)
+                foreach (Part piece in partsToSelect)
                 {
                     bool isExist = false;
                     foreach (Part item in result)
@@ -734,42 +716,41 @@ namespace WelmeVia
             }
         }
 
-        private void FilteringBundleByClassNameCutLines(Part exitingBrickWall, List<string> randomListClass, List<string> randomListName, ref List<Part> cutLines)
+        private void FilteringEmbedsByClassName(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<Part> parts)
         {
-            List<Part> piccessToSelect = new List<Part>();
+            List<Part> partsToSelect = new List<Part>();
 
-            FilteringParts(exitingBrickWall, randomListClass, randomListName, ref piccessToSelect);
+            FilteringParts(existingBrickWall, classList, nameList, ref partsToSelect);
 
-            List<Part> result = new List<Part>();
-            result = GetSelectedParts2(piccessToSelect, exitingBrickWall);
+            List<Part> result = GetSelectedParts(partsToSelect, existingBrickWall);
 
-            cutLines.AddRange(result);
+            parts.AddRange(result);
         }
 
         /// <summary>
         /// Filter select method
         /// </summary>
-        /// <param name="exitingBrickWall"></param>
-        /// <param name="randomListClass"></param>
-        /// <param name="randomListName"></param>
+        /// <param name="existingBrickWall"></param>
+        /// <param name="classList"></param>
+        /// <param name="nameList"></param>
         /// <param name="cutLines"></param>
-        private void FilteringCutLines(Part exitingBrickWall, List<string> randomListClass, List<string> randomListName, ref List<CutLine> cutLines)
+        private void FilteringCutLines(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<CutLine> cutLines)
         {
-            List<Part> piccessToSelect = new List<Part>();
+            List<Part> partsToSelect = new List<Part>();
 
-            FilteringParts(exitingBrickWall, randomListClass, randomListName, ref piccessToSelect);
+            FilteringParts(existingBrickWall, classList, nameList, ref partsToSelect);
 
-            foreach (Part part in piccessToSelect)
+            foreach (Part part in partsToSelect)
             {
                 List<CutLine> partCutLines = new List<CutLine>();
                 List<CutLine> selectedCutLines = new List<CutLine>();
 
-                GetCutLenesFromPart(part, ref partCutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
+                GetCutLinesFromPart(part, ref partCutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
                     (PointDistanceType)this.data.verticalPlayDistanceType,
                     (PlayTypes)this.data.horizontalPlays,
                     (PlayTypes)this.data.verticalPlays);
 
-                selectedCutLines = GetCutlinesFromSelectedParts(partCutLines, exitingBrickWall);
+                selectedCutLines = GetCutlinesFromSelectedParts(partCutLines, existingBrickWall);
 
                 foreach (CutLine item in partCutLines)
                 {
@@ -780,16 +761,15 @@ namespace WelmeVia
             }
         }
 
-        private void FilteringPartsByClassNameCutLines(Part exitingBrickWall, List<string> randomListClass, List<string> randomListName, ref List<Part> cutLines)
+        private void FilteringBeamsByClassName(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<Part> parts)
         {
-            List<Part> piccessToSelect = new List<Part>();
+            List<Part> partsToSelect = new List<Part>();
 
-            FilteringParts(exitingBrickWall, randomListClass, randomListName, ref piccessToSelect);
+            FilteringParts(existingBrickWall, classList, nameList, ref partsToSelect);
 
-            List<Part> result = new List<Part>();
-            result = GetSelectedParts(piccessToSelect, exitingBrickWall);
+            List<Part> result = GetSelectedParts(partsToSelect, existingBrickWall);
            
-            cutLines.AddRange(result);
+            parts.AddRange(result);
         }
 
         /// <summary>
@@ -890,13 +870,13 @@ namespace WelmeVia
             {
                 assembly.Select();
 
-                ModelObjectEnumerator en1 = assembly.GetChildren();
-                while (en1.MoveNext())
+                ModelObjectEnumerator children = assembly.GetChildren();
+                while (children.MoveNext())
                 {
-                    if (en1.Current is Component)
-                        GetComponentParts(en1.Current as Component, ref parts);
-                    else if (en1.Current is Part)
-                        parts.Add(en1.Current as Part);
+                    if (children.Current is Component)
+                        GetComponentParts(children.Current as Component, ref parts);
+                    else if (children.Current is Part)
+                        parts.Add(children.Current as Part);
                 }
             }
         }
@@ -939,7 +919,7 @@ namespace WelmeVia
             FilteringParts(classList, nameList, ref pieces);
             foreach (Part part in pieces)
             {
-                GetCutLenesFromPart(part, ref cutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
+                GetCutLinesFromPart(part, ref cutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
                     (PointDistanceType)this.data.verticalPlayDistanceType,
                     (PlayTypes)this.data.horizontalPlays,
                     (PlayTypes)this.data.verticalPlays);
@@ -954,9 +934,9 @@ namespace WelmeVia
         /// <param name="cutLines"></param>
         private void FilteringCutLines_M1(List<string> classList, List<string> nameList, ref List<CutLine> cutLines)
         {
-            BinaryFilterExpressionCollection isd = GetFilterExpressionOuter(classList, nameList);
+            BinaryFilterExpressionCollection filter = GetFilterExpressionOuter(classList, nameList);
 
-            ModelObjectEnumerator objects = Model.GetModelObjectSelector().GetObjectsByFilter(isd);
+            ModelObjectEnumerator objects = Model.GetModelObjectSelector().GetObjectsByFilter(filter);
 
             if (objects.GetSize() > 0)
             {
@@ -967,7 +947,7 @@ namespace WelmeVia
                     {
                         Part part = obj as Part;
 
-                        GetCutLenesFromPart(part, ref cutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
+                        GetCutLinesFromPart(part, ref cutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
                             (PointDistanceType)this.data.verticalPlayDistanceType,
                             (PlayTypes)this.data.horizontalPlays,
                             (PlayTypes)this.data.verticalPlays);
@@ -993,7 +973,7 @@ namespace WelmeVia
             return part.GetAssembly();
         }
 
-        private void GetPartInAssembly(Assembly assemble,List<string> classList, List<string> nameList, ref List<Part> cutLines)
+        private void GetPartInAssembly(Assembly assemble,List<string> classList, List<string> nameList, ref List<Part> parts)
         {
             if (assemble != null)
             {
@@ -1011,7 +991,7 @@ namespace WelmeVia
                     {
                         Assembly sub = obj as Assembly;
                         if (sub != null)
-                            GetPartInAssembly(sub, classList, nameList, ref cutLines);
+                            GetPartInAssembly(sub, classList, nameList, ref parts);
                     }
                 }
 
@@ -1025,7 +1005,7 @@ namespace WelmeVia
                         {
                             part.Select();
                             if (FilteringPart(part.Class, part.Name, classList, nameList))
-                                cutLines.Add(part);
+                                parts.Add(part);
                         }
                     }
                     else if(obj is Part)
@@ -1035,20 +1015,20 @@ namespace WelmeVia
                         {
                             part.Select();
                             if (FilteringPart(part.Class, part.Name, classList, nameList))
-                                cutLines.Add(part);
+                                parts.Add(part);
                         }
                     }
                 }
             }
         }
 
-        private void NumberingCutLines(Assembly assembly,List<string> classList, List<string> nameList, ref List<CutLine> cutLines)
+        private void GetCutLinesFromAssembly(Assembly assembly,List<string> classList, List<string> nameList, ref List<CutLine> cutLines)
         {
-            List<Part> piccessToSelect = new List<Part>();
-            GetPartFromAssembly(assembly, classList, nameList, ref piccessToSelect);
-            foreach (Part part in piccessToSelect)
+            List<Part> partsToSelect = new List<Part>();
+            GetPartFromAssembly(assembly, classList, nameList, ref partsToSelect);
+            foreach (Part part in partsToSelect)
             {
-                GetCutLenesFromPart(part, ref cutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
+                GetCutLinesFromPart(part, ref cutLines, (PointDistanceType)this.data.horizontalPlayDistanceType,
                      (PointDistanceType)this.data.verticalPlayDistanceType,
                      (PlayTypes)this.data.horizontalPlays,
                      (PlayTypes)this.data.verticalPlays);
@@ -1115,7 +1095,7 @@ namespace WelmeVia
         /// <param name="verticalDistanceType"></param>
         /// <param name="horizontalPlayType"></param>
         /// <param name="verticalPlayType"></param>
-        private void GetCutLenesFromPart(Part part, ref List<CutLine> cutLines, PointDistanceType horizontalDistanceType,
+        private void GetCutLinesFromPart(Part part, ref List<CutLine> cutLines, PointDistanceType horizontalDistanceType,
             PointDistanceType verticalDistanceType, PlayTypes horizontalPlayType, PlayTypes verticalPlayType)
         {
             if (part == null)
@@ -1220,20 +1200,20 @@ namespace WelmeVia
         {
             bool valueReturn = false;
 
-            bool flag1 = (classList.Count > 0) ? true : false;
-            bool flag2 = (nameList.Count > 0) ? true : false;
+            bool hasClasses = (classList.Count > 0) ? true : false;
+            bool hasNames = (nameList.Count > 0) ? true : false;
 
-            if (flag1 && flag2)
+            if (hasClasses && hasNames)
             {
                 if (classList.Contains(classString) && nameList.Contains(nameString))
                     valueReturn = true;
             }
-            else if (flag1 && !flag2)
+            else if (hasClasses && !hasNames)
             {
                 if (classList.Contains(classString))
                     valueReturn = true;
             }
-            else if (!flag1 && flag2)
+            else if (!hasClasses && hasNames)
             {
                 if (nameList.Contains(nameString))
                     valueReturn = true;
@@ -1252,51 +1232,51 @@ namespace WelmeVia
 
             pelnovel.Intersect.PlaneSolidIntersect intersect = new pelnovel.Intersect.PlaneSolidIntersect(this.Model);
                 
-            List<List<Point>> startPointPolygonList1 =
+            List<List<Point>> faces =
                 pelnovel.Intersect.GetPartFacesPoints(part, Solid.SolidCreationTypeEnum.RAW);
 
-            List<List<Point>> result =
-                intersect.PlaneIntersectList(startPointPolygonList1, new Point(0, 0, 0), 
+            List<List<Point>> middleSection =
+                intersect.PlaneIntersectList(faces, new Point(0, 0, 0), 
                 new Point(1, 0, 0),
                 new Point(0, 1, 0));
                 
-            List<List<Point>> result2 =
-               intersect.PlaneIntersectList(startPointPolygonList1, new Point(0, 0, WallSolid.MaximumPoint.Z - 1),
+            List<List<Point>> topSection =
+               intersect.PlaneIntersectList(faces, new Point(0, 0, WallSolid.MaximumPoint.Z - 1),
                new Point(1, 0, WallSolid.MaximumPoint.Z - 1),
                new Point(0, 1, WallSolid.MaximumPoint.Z - 1));
 
-            List<List<Point>> result3 =
-               intersect.PlaneIntersectList(startPointPolygonList1, new Point(0, 0, WallSolid.MinimumPoint.Z + 1),
+            List<List<Point>> bottomSection =
+               intersect.PlaneIntersectList(faces, new Point(0, 0, WallSolid.MinimumPoint.Z + 1),
                new Point(1, 0, WallSolid.MinimumPoint.Z + 1),
                new Point(0, 1, WallSolid.MinimumPoint.Z + 1));
 
-            List<List<Point>> rstLstForAll = new List<List<Point>>();
-            List<List<Point>> tPointList = new List<List<Point>>();
-            List<List<Point>> bPointList = new List<List<Point>>();
-            List<List<Point>> fPointList = new List<List<Point>>();
-            List<List<Point>> nPointList = new List<List<Point>>();
-            List<List<Point>> hPointList = new List<List<Point>>();
+            List<List<Point>> shapes = new List<List<Point>>();
+            List<List<Point>> topShapes = new List<List<Point>>();
+            List<List<Point>> bottomShapes = new List<List<Point>>();
+            List<List<Point>> holes = new List<List<Point>>();
+            List<List<Point>> topHoles = new List<List<Point>>();
+            List<List<Point>> bottomHoles = new List<List<Point>>();
 
-            Tools.SeparatePolygons(ref rstLstForAll, ref fPointList, result);
-            Tools.SeparatePolygons(ref tPointList, ref nPointList, result2);
-            Tools.SeparatePolygons(ref bPointList, ref hPointList, result3);
+            Tools.SeparatePolygons(ref shapes, ref holes, middleSection);
+            Tools.SeparatePolygons(ref topShapes, ref topHoles, topSection);
+            Tools.SeparatePolygons(ref bottomShapes, ref bottomHoles, bottomSection);
 
-            foreach (List<Point> p in tPointList)
+            foreach (List<Point> p in topShapes)
             {
                 foreach (Point op in p)
                     op.Z = 0;
             }
-            foreach (List<Point> p in bPointList)
+            foreach (List<Point> p in bottomShapes)
             {
                 foreach (Point op in p)
                     op.Z = 0;
             }
-            foreach (List<Point> p in nPointList)
+            foreach (List<Point> p in topHoles)
             {
                 foreach (Point op in p)
                     op.Z = 0;
             }
-            foreach (List<Point> p in hPointList)
+            foreach (List<Point> p in bottomHoles)
             {
                 foreach (Point op in p)
                     op.Z = 0;
@@ -1304,129 +1284,129 @@ namespace WelmeVia
 
             PolygonOperation polygonOperation = new PolygonOperation();
 
-            for (int i = 0; i < rstLstForAll.Count; i++)
+            for (int i = 0; i < shapes.Count; i++)
             {
-                for (int j = 0; j < tPointList.Count; j++)
+                for (int j = 0; j < topShapes.Count; j++)
                 {
-                    Tekla.Structures.Model.Polygon other = Geo.ConvertPolygonFromListPoint(rstLstForAll[i]);
-                    Tekla.Structures.Model.Polygon size2 = Geo.ConvertPolygonFromListPoint(tPointList[j]);
+                    Tekla.Structures.Model.Polygon first = Geo.ConvertPolygonFromListPoint(shapes[i]);
+                    Tekla.Structures.Model.Polygon second = Geo.ConvertPolygonFromListPoint(topShapes[j]);
 
-                    Tools.TrimPolygon(ref other);
-                    Tools.TrimPolygon(ref size2);
+                    Tools.TrimPolygon(ref first);
+                    Tools.TrimPolygon(ref second);
 
-                    List<PolygonOperation.PolygonWithHoles> combineCheck = polygonOperation.PolygonOperations(other,
-                        size2, PolygonOperation.PolygonOperationsEnum.UNION);
+                    List<PolygonOperation.PolygonWithHoles> combineCheck = polygonOperation.PolygonOperations(first,
+                        second, PolygonOperation.PolygonOperationsEnum.UNION);
 
                     if (combineCheck.Count == 1)
                     {
-                        rstLstForAll[i] = Geo.ConvertListPointsFromPolygon(combineCheck[0].contourPolygon);
+                        shapes[i] = Geo.ConvertListPointsFromPolygon(combineCheck[0].contourPolygon);
                         i--;
-                        tPointList.RemoveAt(j);
+                        topShapes.RemoveAt(j);
                         break;
                     }
                 }
             }
-            for (int i = 0; i < rstLstForAll.Count; i++)
+            for (int i = 0; i < shapes.Count; i++)
             {
-                for (int j = 0; j < bPointList.Count; j++)
+                for (int j = 0; j < bottomShapes.Count; j++)
                 {
-                    Tekla.Structures.Model.Polygon other = Geo.ConvertPolygonFromListPoint(rstLstForAll[i]);
-                    Tekla.Structures.Model.Polygon size2 = Geo.ConvertPolygonFromListPoint(bPointList[j]);
+                    Tekla.Structures.Model.Polygon first = Geo.ConvertPolygonFromListPoint(shapes[i]);
+                    Tekla.Structures.Model.Polygon second = Geo.ConvertPolygonFromListPoint(bottomShapes[j]);
 
-                    Tools.TrimPolygon(ref other);
-                    Tools.TrimPolygon(ref size2);
+                    Tools.TrimPolygon(ref first);
+                    Tools.TrimPolygon(ref second);
 
-                    List<PolygonOperation.PolygonWithHoles> combineCheck = polygonOperation.PolygonOperations(other,
-                        size2, PolygonOperation.PolygonOperationsEnum.UNION);
+                    List<PolygonOperation.PolygonWithHoles> combineCheck = polygonOperation.PolygonOperations(first,
+                        second, PolygonOperation.PolygonOperationsEnum.UNION);
 
                     if (combineCheck.Count == 1)
                     {
-                        rstLstForAll[i] = Geo.ConvertListPointsFromPolygon(combineCheck[0].contourPolygon);
+                        shapes[i] = Geo.ConvertListPointsFromPolygon(combineCheck[0].contourPolygon);
                         i--;
-                        bPointList.RemoveAt(j);
+                        bottomShapes.RemoveAt(j);
                         break;
                     }
                 }
             }
-            for (int i = 0; i < rstLstForAll.Count; i++)
+            for (int i = 0; i < shapes.Count; i++)
             {
-                for (int j = 0; j < rstLstForAll.Count; j++)
+                for (int j = 0; j < shapes.Count; j++)
                 {
                     if (i != j)
                     {
-                        Tekla.Structures.Model.Polygon other = Geo.ConvertPolygonFromListPoint(rstLstForAll[i]);
-                        Tekla.Structures.Model.Polygon size2 = Geo.ConvertPolygonFromListPoint(rstLstForAll[j]);
+                        Tekla.Structures.Model.Polygon first = Geo.ConvertPolygonFromListPoint(shapes[i]);
+                        Tekla.Structures.Model.Polygon second = Geo.ConvertPolygonFromListPoint(shapes[j]);
 
-                        Tools.TrimPolygon(ref other);
-                        Tools.TrimPolygon(ref size2);
+                        Tools.TrimPolygon(ref first);
+                        Tools.TrimPolygon(ref second);
 
-                        List<PolygonOperation.PolygonWithHoles> combineCheck = polygonOperation.PolygonOperations(other,
-                            size2, PolygonOperation.PolygonOperationsEnum.UNION);
+                        List<PolygonOperation.PolygonWithHoles> combineCheck = polygonOperation.PolygonOperations(first,
+                            second, PolygonOperation.PolygonOperationsEnum.UNION);
 
                         if (combineCheck.Count == 1)
                         {
-                            rstLstForAll[i] = Geo.ConvertListPointsFromPolygon(combineCheck[0].contourPolygon);
+                            shapes[i] = Geo.ConvertListPointsFromPolygon(combineCheck[0].contourPolygon);
                             i--;
-                            rstLstForAll.RemoveAt(j);
+                            shapes.RemoveAt(j);
                             break;
                         }
                     }
                 }
             }
             points = new List<List<Point>>();
-            points.AddRange(rstLstForAll);
+            points.AddRange(shapes);
 
             for (int i=0; i<points.Count; i++)
             {
                 points[i] = GetShapePolygon(points[i]);
             }
 
-            for (int i = 0; i < fPointList.Count; i++)
+            for (int i = 0; i < holes.Count; i++)
             {
-                for (int j = 0; j < nPointList.Count; j++)
+                for (int j = 0; j < topHoles.Count; j++)
                 {
-                    Tekla.Structures.Model.Polygon other = Geo.ConvertPolygonFromListPoint(fPointList[i]);
-                    Tekla.Structures.Model.Polygon size2 = Geo.ConvertPolygonFromListPoint(nPointList[j]);
-                    if(other.Equals(size2))
+                    Tekla.Structures.Model.Polygon first = Geo.ConvertPolygonFromListPoint(holes[i]);
+                    Tekla.Structures.Model.Polygon second = Geo.ConvertPolygonFromListPoint(topHoles[j]);
+                    if(first.Equals(second))
                     {
                         i--;
-                        nPointList.RemoveAt(j);
+                        topHoles.RemoveAt(j);
                         break;
                     }
                 }
             }
 
-            for (int i = 0; i < fPointList.Count; i++)
+            for (int i = 0; i < holes.Count; i++)
             {
-                for (int j = 0; j < hPointList.Count; j++)
+                for (int j = 0; j < bottomHoles.Count; j++)
                 {
-                    Tekla.Structures.Model.Polygon other = Geo.ConvertPolygonFromListPoint(fPointList[i]);
-                    Tekla.Structures.Model.Polygon size2 = Geo.ConvertPolygonFromListPoint(hPointList[j]);
-                    if (other.Equals(size2))
+                    Tekla.Structures.Model.Polygon first = Geo.ConvertPolygonFromListPoint(holes[i]);
+                    Tekla.Structures.Model.Polygon second = Geo.ConvertPolygonFromListPoint(bottomHoles[j]);
+                    if (first.Equals(second))
                     {
                         i--;
-                        hPointList.RemoveAt(j);
+                        bottomHoles.RemoveAt(j);
                         break;
                     }
                 }
             }
 
-            for (int i=0; i<fPointList.Count; i++)
+            for (int i=0; i<holes.Count; i++)
             {
-                for(int j=0; j<fPointList.Count; j++)
+                for(int j=0; j<holes.Count; j++)
                 {
-                    Tekla.Structures.Model.Polygon other = Geo.ConvertPolygonFromListPoint(fPointList[i]);
-                    Tekla.Structures.Model.Polygon size2 = Geo.ConvertPolygonFromListPoint(fPointList[j]);
-                    if(other.Equals(size2))
+                    Tekla.Structures.Model.Polygon first = Geo.ConvertPolygonFromListPoint(holes[i]);
+                    Tekla.Structures.Model.Polygon second = Geo.ConvertPolygonFromListPoint(holes[j]);
+                    if(first.Equals(second))
                     {
                         i--;
-                        fPointList.RemoveAt(j);
+                        holes.RemoveAt(j);
                         break;
                     }
                 }
             }
 
-            foreach (List<Point> item in fPointList)
+            foreach (List<Point> item in holes)
             {
                 if(!points.Contains(item))
                     points.Add(item);
@@ -1542,10 +1522,10 @@ namespace WelmeVia
         /// <param name="createdItemList"></param>
         /// <param name="createdCutPolygon"></param>
         /// <param name="compareParts"></param>
-        /// <param name="timberParts"></param>
+        /// <param name="embedParts"></param>
         /// <param name="height"></param>
         /// <param name="vec"></param>
-        private void CreateFinalOutputPolygons(ref List<ModelObject> createdItemList, CutPolygon createdCutPolygon, List<Part> compareParts, ref List<Part> timberParts, double height, Vector vec)
+        private void CreateFinalOutputPolygons(ref List<ModelObject> createdItemList, CutPolygon createdCutPolygon, List<Part> compareParts, ref List<Part> embedParts, double height, Vector vec)
         {
             List<Identifier> addedParts = new List<Identifier>();
 
@@ -1553,13 +1533,13 @@ namespace WelmeVia
             {
                 List<Part> comparePolygonItem = new List<Part>();
 
-                foreach (Part item in timberParts)
+                foreach (Part item in embedParts)
                 {
-                    Point tmp_P = GetCOG(item);
-                    tmp_P = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.GetTranspose().Transform(tmp_P);
-                    tmp_P.Z = 0;
+                    Point centre = GetCOG(item);
+                    centre = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.GetTranspose().Transform(centre);
+                    centre.Z = 0;
 
-                    if (!Geo.IsPointInsidePolygon2D(Tools.GetPolygonFromArea2D(Tools.GetPolygonBoundingBox(itemPoly)), tmp_P)) continue;
+                    if (!Geo.IsPointInsidePolygon2D(Tools.GetPolygonFromArea2D(Tools.GetPolygonBoundingBox(itemPoly)), centre)) continue;
 
                     comparePolygonItem.Add(item);
                 }
@@ -1580,12 +1560,12 @@ namespace WelmeVia
         /// <param name="createdItemList"></param>
         /// <param name="createdCutPolygon"></param>
         /// <param name="compareParts"></param>
-        /// <param name="timberParts"></param>
+        /// <param name="embedParts"></param>
         /// <param name="height"></param>
         /// <param name="vec"></param>
         private void CreateFinalOutputPieces(ref List<ModelObject> createdItemList,
             CutPolygon createdCutPolygon,
-            List<Part> compareParts, ref List<Part> timberParts, double height, Vector vec)
+            List<Part> compareParts, ref List<Part> embedParts, double height, Vector vec)
         {
             List<Identifier> addedParts = new List<Identifier>();
 
@@ -1593,13 +1573,13 @@ namespace WelmeVia
             {
                 List<Part> comparePolygonItem = new List<Part>();
 
-                foreach (Part item in timberParts)
+                foreach (Part item in embedParts)
                 {
-                    Point tmp_P = GetCOG(item);
-                    tmp_P = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.GetTranspose().Transform(tmp_P);
-                    tmp_P.Z = 0;
+                    Point centre = GetCOG(item);
+                    centre = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.GetTranspose().Transform(centre);
+                    centre.Z = 0;
 
-                    if (!Geo.IsPointInsidePolygon2D(Tools.GetPolygonFromArea2D(Tools.GetPolygonBoundingBox(itemPoly)), tmp_P)) continue;
+                    if (!Geo.IsPointInsidePolygon2D(Tools.GetPolygonFromArea2D(Tools.GetPolygonBoundingBox(itemPoly)), centre)) continue;
 
                     comparePolygonItem.Add(item);
                 }
@@ -1783,7 +1763,7 @@ namespace WelmeVia
 
             Comparing.CorrectPolygon(ref partPolygon);
 
-            ContourPlate plate = CreatePolygonPltae(partPolygon, height, vec);
+            ContourPlate plate = CreatePolygonPlate(partPolygon, height, vec);
 
             if (plate != null)
             {
@@ -1792,7 +1772,7 @@ namespace WelmeVia
 
                 foreach (Tekla.Structures.Model.Polygon item in polygonsWithHoles)
                 {
-                    ContourPlate hole = CreatePolygonPltae(item, height + 100, vec);
+                    ContourPlate hole = CreatePolygonPlate(item, height + 100, vec);
                     if (hole != null)
                     {
                         hole.Insert();
@@ -1864,7 +1844,7 @@ namespace WelmeVia
 
             foreach (PolygonOperation.PolygonWithHoles item in differencePolygons)
             {
-                ContourPlate cutPlate = CreatePolygonPltae(item.contourPolygon, height + 100, vec);
+                ContourPlate cutPlate = CreatePolygonPlate(item.contourPolygon, height + 100, vec);
                 if (cutPlate != null)
                 {
                     cutPlate.Insert();
@@ -1881,7 +1861,7 @@ namespace WelmeVia
                 if (enumType == PolygonOperation.ComparePolygonTypeEnum.POL2_IN_POL1 ||
                     enumType == PolygonOperation.ComparePolygonTypeEnum.POL1_COLLIDE_POL2)
                 {
-                    ContourPlate hole = CreatePolygonPltae(item, height + 100, vec);
+                    ContourPlate hole = CreatePolygonPlate(item, height + 100, vec);
                     if (hole != null)
                     {
                         hole.Insert();
@@ -1915,7 +1895,7 @@ namespace WelmeVia
         /// <param name="height"></param>
         /// <param name="vec"></param>
         /// <returns></returns>
-        private ContourPlate CreatePolygonPltae(Tekla.Structures.Model.Polygon polygon, double height, Vector vec)
+        private ContourPlate CreatePolygonPlate(Tekla.Structures.Model.Polygon polygon, double height, Vector vec)
         {
             ContourPlate plate = null;
 
@@ -2361,23 +2341,23 @@ namespace WelmeVia
                 part.Name = this.currentP.Name;
             }
 
-            if (this.data.wallAssPrefixType == 0)
+            if (this.data.wallAssPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.wallAssPrefixIsDefault)
                     assemblyPrefixTemp += this.data.wallAssPrefix;
                 else
-                    assemblyPrefixTemp += this.partName;
+                    assemblyPrefixTemp += this.assemblyPosition;
             }
-            else if (this.data.wallAssPrefixType == 1)
+            else if (this.data.wallAssPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                assemblyPrefixTemp += this.partClass;
+                assemblyPrefixTemp += this.partPosition;
             }
-            else if (this.data.wallAssPrefixType == 2)
+            else if (this.data.wallAssPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                assemblyPrefixTemp += this.partName;
+                assemblyPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.wallAssPrefixType != 0)
+            if (this.data.wallAssPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 assemblyPrefixTemp += "_";
             }
@@ -2393,23 +2373,23 @@ namespace WelmeVia
 
             part.AssemblyNumber.Prefix = assemblyPrefixTemp;
 
-            if (this.data.wallPartPrefixType == 0)
+            if (this.data.wallPartPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.wallPartPrefixIsDefault)
                     counterSeriesPrefixTemp += this.data.wallPartPrefix;
                 else
-                    counterSeriesPrefixTemp += this.partClass;
+                    counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.wallPartPrefixType == 1)
+            else if (this.data.wallPartPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partClass;
+                counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.wallPartPrefixType == 2)
+            else if (this.data.wallPartPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partName;
+                counterSeriesPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.wallPartPrefixType != 0)
+            if (this.data.wallPartPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 counterSeriesPrefixTemp += "_";
             }
@@ -2463,23 +2443,23 @@ namespace WelmeVia
                 part.Name = this.currentP.Name;
             }
 
-            if (this.data.wallAssPrefixType == 0)
+            if (this.data.wallAssPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.wallAssPrefixIsDefault)
                     assemblyPrefixTemp += this.data.wallAssPrefix;
                 else
-                    assemblyPrefixTemp += this.partName;
+                    assemblyPrefixTemp += this.assemblyPosition;
             }
-            else if (this.data.wallAssPrefixType == 1)
+            else if (this.data.wallAssPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                assemblyPrefixTemp += this.partClass;
+                assemblyPrefixTemp += this.partPosition;
             }
-            else if (this.data.wallAssPrefixType == 2)
+            else if (this.data.wallAssPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                assemblyPrefixTemp += this.partName;
+                assemblyPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.wallAssPrefixType != 0)
+            if (this.data.wallAssPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 assemblyPrefixTemp += "_";
             }
@@ -2495,23 +2475,23 @@ namespace WelmeVia
 
             part.AssemblyNumber.Prefix = assemblyPrefixTemp;
 
-            if (this.data.wallPartPrefixType == 0)
+            if (this.data.wallPartPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.wallPartPrefixIsDefault)
                     counterSeriesPrefixTemp += this.data.wallPartPrefix;
                 else
-                    counterSeriesPrefixTemp += this.partClass;
+                    counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.wallPartPrefixType == 1)
+            else if (this.data.wallPartPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partClass;
+                counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.wallPartPrefixType == 2)
+            else if (this.data.wallPartPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partName;
+                counterSeriesPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.wallPartPrefixType != 0)
+            if (this.data.wallPartPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 counterSeriesPrefixTemp += "_";
             }
@@ -2550,20 +2530,20 @@ namespace WelmeVia
                 part.Name = this.data.beamName;
             }
 
-            if (this.data.beamAssPrefixType == 0)
+            if (this.data.beamAssPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.beamAssPrefixIsDefault)
                     assemblyPrefixTemp = this.data.beamAssPrefix;
                 else
-                    assemblyPrefixTemp += this.partName;
+                    assemblyPrefixTemp += this.assemblyPosition;
             }
-            else if (this.data.beamAssPrefixType == 1)
+            else if (this.data.beamAssPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                assemblyPrefixTemp = this.partClass;
+                assemblyPrefixTemp = this.partPosition;
             }
-            else if (this.data.beamAssPrefixType == 2)
+            else if (this.data.beamAssPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                assemblyPrefixTemp = this.partName;
+                assemblyPrefixTemp = this.assemblyPosition;
             }
 
             if (!this.data.beamStartNoAssemblyIsDefault)
@@ -2575,30 +2555,30 @@ namespace WelmeVia
                 part.AssemblyNumber.StartNumber = 1;
             }
 
-            if (this.data.beamAssPrefixType != 0)
+            if (this.data.beamAssPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 assemblyPrefixTemp += "_";
             }
 
             part.AssemblyNumber.Prefix = assemblyPrefixTemp;
 
-            if (this.data.beamPartPrefixType == 0)
+            if (this.data.beamPartPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.beamPartPrefixIsDefault)
                     counterSeriesPrefixTemp += this.data.beamPartPrefix;
                 else
-                    counterSeriesPrefixTemp += this.partClass;
+                    counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.beamPartPrefixType == 1)
+            else if (this.data.beamPartPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partClass;
+                counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.beamPartPrefixType == 2)
+            else if (this.data.beamPartPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partName;
+                counterSeriesPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.beamPartPrefixType != 0)
+            if (this.data.beamPartPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 counterSeriesPrefixTemp += "_";
             }
@@ -2637,23 +2617,23 @@ namespace WelmeVia
                 part.Name = this.data.embedName;
             }
 
-            if (this.data.embedAssPrefixType == 0)
+            if (this.data.embedAssPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.embedAssPrefixIsDefault)
                     assemblyPrefixTemp += this.data.embedAssPrefix;
                 else
-                    assemblyPrefixTemp += this.partName;
+                    assemblyPrefixTemp += this.assemblyPosition;
             }
-            else if (this.data.embedAssPrefixType == 1)
+            else if (this.data.embedAssPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                assemblyPrefixTemp += this.partClass;
+                assemblyPrefixTemp += this.partPosition;
             }
-            else if (this.data.embedAssPrefixType == 2)
+            else if (this.data.embedAssPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                assemblyPrefixTemp += this.partName;
+                assemblyPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.embedAssPrefixType != 0)
+            if (this.data.embedAssPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 assemblyPrefixTemp += "_";
             }
@@ -2669,23 +2649,23 @@ namespace WelmeVia
                 part.AssemblyNumber.StartNumber = 1;
             }
 
-            if (this.data.embedPartPrefixType == 0)
+            if (this.data.embedPartPrefixType == (int)PrefixSourceTypes.TEXT)
             {
                 if (!this.data.embedPartPrefixIsDefault)
                     counterSeriesPrefixTemp += this.data.embedPartPrefix;
                 else
-                    counterSeriesPrefixTemp += this.partClass;
+                    counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.embedPartPrefixType == 1)
+            else if (this.data.embedPartPrefixType == (int)PrefixSourceTypes.PART_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partClass;
+                counterSeriesPrefixTemp += this.partPosition;
             }
-            else if (this.data.embedPartPrefixType == 2)
+            else if (this.data.embedPartPrefixType == (int)PrefixSourceTypes.ASS_POS_NR)
             {
-                counterSeriesPrefixTemp += this.partName;
+                counterSeriesPrefixTemp += this.assemblyPosition;
             }
 
-            if (this.data.embedPartPrefixType != 0)
+            if (this.data.embedPartPrefixType != (int)PrefixSourceTypes.TEXT)
             {
                 counterSeriesPrefixTemp += "_";
             }
@@ -2704,16 +2684,16 @@ namespace WelmeVia
         #endregion
         #endregion
 
-        #region Retrive Information
+        #region Retrieve Information
 
         public static Point GetCOG(Part part)
         {
-            double sizeX = 0.0, sizeY = 0.0, sizeZ = 0.0;
-            part.GetReportProperty("X", ref sizeX);
-            part.GetReportProperty("Y", ref sizeY);
-            part.GetReportProperty("Z", ref sizeZ);
+            double cogX = 0.0, cogY = 0.0, cogZ = 0.0;
+            part.GetReportProperty("X", ref cogX);
+            part.GetReportProperty("Y", ref cogY);
+            part.GetReportProperty("Z", ref cogZ);
 
-            return new Point(sizeX, sizeY, sizeZ);
+            return new Point(cogX, cogY, cogZ);
         }
         #endregion
     }
