@@ -15,7 +15,7 @@ namespace WelmeVia
         List<Polygon> m_piecesPolygons;
         List<Polygon> m_piecesHorizontalPolygons;
         string m_Name;
-        List<Polygon> m_tempPolyList;
+        List<Polygon> m_pieceHorizontalPolygons;
 
         public List<CutLine> cutList;
         public List<CutLine> allCutList;
@@ -23,7 +23,7 @@ namespace WelmeVia
         public Polygon Shape { get => m_shape; set => m_shape = value; }
         public List<Polygon> Openings { get => m_openings; private set => m_openings = value; }
         public List<Polygon> PiecesPolygons { get => m_piecesPolygons; private set => m_piecesPolygons = value; }
-        private List<Polygon> PieceHorizontalPolygons { get => m_tempPolyList; set => m_tempPolyList = value; }
+        private List<Polygon> PieceHorizontalPolygons { get => m_pieceHorizontalPolygons; set => m_pieceHorizontalPolygons = value; }
         public List<Polygon> PiecesHorizontalPolygons { get => m_piecesHorizontalPolygons; set => m_piecesHorizontalPolygons = value; }
         public string Name { private get => m_Name; set => m_Name = value; }
 
@@ -278,9 +278,7 @@ namespace WelmeVia
                             ref resultCornerHoledPolygon);
 
                         List<Polygon> resultHorizontalPolygons = new List<Polygon>();
-                        PlayTypes _hpTypes = horizontalPlayTypes;
-                        double _hpValue = horizontalPlayValue;
-                        UpdateHorizontalCutLinesWithVerticalClosestPointsToSCNL_03(_hpTypes, _hpValue, ref resultHorizontalPolygons);
+                        UpdateHorizontalCutLinesWithVerticalClosestPoints(horizontalPlayTypes, horizontalPlayValue, ref resultHorizontalPolygons);
 
                         PiecesPolygons.Clear();
                         PiecesPolygons.AddRange(resultHorizontalPolygons);
@@ -293,12 +291,12 @@ namespace WelmeVia
                         CutPieceHorizontalPolygonsToPiecesWithInvolvedVerticalCuts(verticalPlayTypes, verticalPlayValue);
 
                         List<Polygon> resultHorizontalPolygons = new List<Polygon>();
-                        CutHorizontalFacePolygonsWithInvolvedHorizontalCuts(PieceHorizontalPolygons, FilterNov20Cut(cutList), horizontalCutSensitivity,
+                        CutHorizontalFacePolygonsWithInvolvedHorizontalCuts(PieceHorizontalPolygons, FilterHorizontalCutLines(cutList), horizontalCutSensitivity,
                             horizontalPlayTypes, horizontalPlayValue, ignoreHorizontalOverlapValue,
                             ref resultHorizontalPolygons);
 
                         List<Polygon> resultVerticalPolygons = new List<Polygon>();
-                        UpdateVerticalCutLinesWithHorizontalClosestPointsToSCNL_03(verticalPlayTypes, verticalPlayValue, ref resultVerticalPolygons);
+                        UpdateVerticalCutLinesWithHorizontalClosestPoints(verticalPlayTypes, verticalPlayValue, ref resultVerticalPolygons);
 
                         PiecesPolygons.Clear();
                         PiecesPolygons.AddRange(resultVerticalPolygons);
@@ -308,18 +306,16 @@ namespace WelmeVia
 
         }
 
-        List<CutLine> FilterNov20Cut(List<CutLine> _CutLines, bool isANDoperation)
+        List<CutLine> FilterVerticalOrClippableVerticalCutLines(List<CutLine> _CutLines, bool isANDoperation)
         {
             List<CutLine> reVlist = new List<CutLine>();
-            List<CutLine> copyVlist = _CutLines;
-            foreach (CutLine cl in copyVlist)
+            foreach (CutLine cl in _CutLines)
             {
                 if (cl.IsVertical())
                 {
                     if (isANDoperation)
                     {
-                        bool isfilter = IsCutEntirelyFilteteredOut(cl);
-                        if (isfilter)
+                        if (IsCutEntirelyFilteredOut(cl))
                         {
                             reVlist.Add(cl);
                         }
@@ -392,7 +388,7 @@ namespace WelmeVia
                 }
                 else
                 {
-                    List<CutLine> _cutLines_Allvert = FilterNov20Cut(allCutList, false);
+                    List<CutLine> _cutLines_Allvert = FilterVerticalOrClippableVerticalCutLines(allCutList, false);
                     List<Polygon> resultPolygons = new List<Polygon>();
                     CutStraightCornerPolygonToHoles(hp, _cutLines_Allvert, ref resultPolygons, verticalpt, verticalPlayValue);
                     if (resultPolygons.Count <= 0) continue;
@@ -430,7 +426,7 @@ namespace WelmeVia
                 }
                 else
                 {
-                    List<CutLine> _cutLines_Allhor = FilterNov20Cut(allCutList);
+                    List<CutLine> _cutLines_Allhor = FilterHorizontalCutLines(allCutList);
                     List<Polygon> resultPolygons = new List<Polygon>();
                     CutStraightCornerPolygonToHorizontalPieces(vp, _cutLines_Allhor, ref resultPolygons, horizontalpt, horizontalPlayValue);
                     if (resultPolygons.Count <= 0) continue;
@@ -453,7 +449,7 @@ namespace WelmeVia
                 case CuttingSensitivityTypes.ONLY_LINKEDLINE:
                     foreach (CutLine cl in cutLines)
                     {
-                        if (IsCutEntirelyFilteteredOut(cl) ||
+                        if (IsCutEntirelyFilteredOut(cl) ||
                             Compare.LE(cl.StartPoint.X, box.MinPoint.X) && Compare.GE(cl.EndPoint.X, box.MaxPoint.X))
                         {
                             result.Add(cl);
@@ -464,10 +460,10 @@ namespace WelmeVia
                     foreach (CutLine cl in cutLines)
                     {
                         Vector vec = new Vector(cl.EndPoint - cl.StartPoint);
-                        Point pt1 = cl.StartPoint + (Point)(vec.GetNormal() * ignoreOverlapValue);
-                        Point pt2 = cl.EndPoint - (Point)(vec.GetNormal() * ignoreOverlapValue);
+                        Point pt1 = cl.StartPoint + vec.GetNormal() * ignoreOverlapValue;
+                        Point pt2 = cl.EndPoint - vec.GetNormal() * ignoreOverlapValue;
                         bool isInvolved = false;
-                        if (IsCutEntirelyFilteteredOut(cl))
+                        if (IsCutEntirelyFilteredOut(cl))
                         {
                             isInvolved = true;
                         }
@@ -499,7 +495,7 @@ namespace WelmeVia
                 case CuttingSensitivityTypes.ONLY_LINKEDLINE:
                     foreach (CutLine cl in cutLines)
                     {
-                        if (IsCutEntirelyFilteteredOut(cl) ||
+                        if (IsCutEntirelyFilteredOut(cl) ||
                             Compare.LE(cl.StartPoint.Y, box.MinPoint.Y) && Compare.GE(cl.EndPoint.Y, box.MaxPoint.Y))
                         {
                             result.Add(cl);
@@ -510,10 +506,10 @@ namespace WelmeVia
                     foreach (CutLine cl in cutLines)
                     {
                         Vector vec = new Vector(cl.EndPoint - cl.StartPoint);
-                        Point pt1 = cl.StartPoint + (Point)(vec.GetNormal() * ignoreOverlapValue);
-                        Point pt2 = cl.EndPoint - (Point)(vec.GetNormal() * ignoreOverlapValue);
+                        Point pt1 = cl.StartPoint + vec.GetNormal() * ignoreOverlapValue;
+                        Point pt2 = cl.EndPoint - vec.GetNormal() * ignoreOverlapValue;
                         bool isInvolved = false;
-                        if (IsCutEntirelyFilteteredOut(cl))
+                        if (IsCutEntirelyFilteredOut(cl))
                         {
                             isInvolved = true;
                         }
@@ -719,7 +715,7 @@ namespace WelmeVia
         {
             PieceHorizontalPolygons.Clear();
 
-            List<CutLine> _cutLines = FilterNov20Cut(cutList, true);
+            List<CutLine> _cutLines = FilterVerticalOrClippableVerticalCutLines(cutList, true);
             _cutLines.Sort(new CutLineVectorComparer(new Vector(1, 0, 0)));
             List<double> locationsX = CsGetAllClLocationX(_cutLines);
             List<double> playsX = CsGetAllPlayValues(_cutLines);
@@ -777,7 +773,7 @@ namespace WelmeVia
         {
             PiecesHorizontalPolygons.Clear();
 
-            List<CutLine> _cutLines = FilterNov20Cut(cutList);
+            List<CutLine> _cutLines = FilterHorizontalCutLines(cutList);
             _cutLines.Sort(new CutLineVectorComparer(new Vector(0, 1, 0)));
             List<double> locationsY = CsGetAllClLocationY(_cutLines);
             List<double> playsY = CsGetAllPlayValues(_cutLines);
@@ -835,7 +831,7 @@ namespace WelmeVia
         {
         }
 
-        private bool IsCutEntirelyFilteteredOut(CutLine _c)
+        private bool IsCutEntirelyFilteredOut(CutLine _c)
         {
             bool retBool = false;
             {
@@ -843,8 +839,8 @@ namespace WelmeVia
                 Point pt2 = _c.CutLinePoints[_c.CutLinePoints.Count - 1];
                 Vector vec = new Vector(pt2 - pt1);
 
-                pt1 -= (Point)(vec.GetNormal() * 0.26);
-                pt2 += (Point)(vec.GetNormal() * 0.26);
+                pt1 -= vec.GetNormal() * 0.26;
+                pt2 += vec.GetNormal() * 0.26;
                 if (!Geo.IsPointInsidePolygon2D(Shape, pt1) && !Geo.IsPointInsidePolygon2D(Shape, pt2))
                 {
                     retBool = true;
@@ -853,7 +849,7 @@ namespace WelmeVia
             return retBool;
         }
 
-        private void UpdateHorizontalCutLinesWithVerticalClosestPointsToSCNL_03(PlayTypes playType, double playValue,
+        private void UpdateHorizontalCutLinesWithVerticalClosestPoints(PlayTypes playType, double playValue,
             ref List<Polygon> result)
         {
             List<CutLine> _cutLines = FilterHorizontalOrClippableHorizontalCutLines(cutList, false);
@@ -932,10 +928,10 @@ namespace WelmeVia
             result.AddRange(tempHorizontalPolygons);
         }
 
-        private void UpdateVerticalCutLinesWithHorizontalClosestPointsToSCNL_03(PlayTypes playType, double playValue,
+        private void UpdateVerticalCutLinesWithHorizontalClosestPoints(PlayTypes playType, double playValue,
             ref List<Polygon> result)
         {
-            List<CutLine> _cutLines = FilterNov20Cut(cutList, false);
+            List<CutLine> _cutLines = FilterVerticalOrClippableVerticalCutLines(cutList, false);
             List<Polygon> newHorizontalPolygons = new List<Polygon>();
 
             newHorizontalPolygons.AddRange(m_extendedPolyList);
@@ -1200,14 +1196,13 @@ namespace WelmeVia
         List<CutLine> FilterHorizontalOrClippableHorizontalCutLines(List<CutLine> _cutLines, bool isOperationType_AND)
         {
             List<CutLine> reHlist = new List<CutLine>();
-            List<CutLine> copyHlist = _cutLines;
-            foreach (CutLine c in copyHlist)
+            foreach (CutLine c in _cutLines)
             {
                 if (c.IsHorizontal())
                 {
                     if (isOperationType_AND)
                     {
-                        if (IsCutEntirelyFilteteredOut(c))
+                        if (IsCutEntirelyFilteredOut(c))
                         {
                             reHlist.Add(c);
                         }
@@ -1221,14 +1216,14 @@ namespace WelmeVia
             return reHlist;
         }
 
-        List<CutLine> FilterNov20Cut(List<CutLine> _CutLines)
+        List<CutLine> FilterHorizontalCutLines(List<CutLine> _CutLines)
         {
             return FilterHorizontalOrClippableHorizontalCutLines(_CutLines, false);
         }
 
         List<CutLine> FilterVerticalCutLines(List<CutLine> _CutLines)
         {
-            return FilterNov20Cut(_CutLines, false);
+            return FilterVerticalOrClippableVerticalCutLines(_CutLines, false);
         }
 
         List<double> CsGetAllSortedClLocationY(List<CutLine> _cutLines)
