@@ -117,10 +117,10 @@ namespace WelmeVia
                 int nextIndex = (polygon.Points.Count + posIndex + 1) % polygon.Points.Count;
 
                 // Getting the point.
-                Geometry3d.Point vect1 = polygon.Points[posIndex] as Geometry3d.Point;
+                Geometry3d.Point point = polygon.Points[posIndex] as Geometry3d.Point;
 
                 // Getting which line is horizontal or vertical.
-                Geometry3d.Vector vertVector = new Geometry3d.Vector(((polygon.Points[nextIndex] as Geometry3d.Point) - vect1));
+                Geometry3d.Vector vertVector = new Geometry3d.Vector(((polygon.Points[nextIndex] as Geometry3d.Point) - point));
 
                 if (inverted)
                 {

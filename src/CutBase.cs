@@ -66,7 +66,7 @@ namespace WelmeVia
             }
         }
 
-        public Point CentlineStartPoint
+        public Point CenterlineStartPoint
         {
             set { _centerlineStartPoint = value; }
         }

@@ -23,14 +23,14 @@ namespace WelmeVia
         {
             AddCutPoint(p1);
             AddCutPoint(p2);
-            CentlineStartPoint = centerlineStart;
+            CenterlineStartPoint = centerlineStart;
         }
 
         public CutLine(AABB shape, LineSegment ls, Point centerlineStart) : base(shape)
         {
             AddCutPoint(ls.Point1);
             AddCutPoint(ls.Point2);
-            CentlineStartPoint = centerlineStart;
+            CenterlineStartPoint = centerlineStart;
         }
 
         #endregion
@@ -88,8 +88,8 @@ namespace WelmeVia
                 newCutLine = new CutLine(Shape);
 
                 Point first = CutLinePoints[0];
-                Point secord = CutLinePoints[1];
-                Point extended_first = first + new Vector(first - secord).GetNormal() * dist;
+                Point second = CutLinePoints[1];
+                Point extended_first = first + new Vector(first - second).GetNormal() * dist;
 
                 Point last = CutLinePoints[CutLinePoints.Count - 1];
                 Point prevLast = CutLinePoints[CutLinePoints.Count - 2];

@@ -176,7 +176,7 @@ namespace WelmeVia
         {
 
             List<int> currentDelPolygons = new List<int>();
-            PolygonOperation carefree = new PolygonOperation();
+            PolygonOperation polygonOperation = new PolygonOperation();
             List<Tekla.Structures.Model.Polygon> basicGeometries = new List<Tekla.Structures.Model.Polygon>();
 
             // Convert lists of points to polygons (for convenience)
@@ -201,7 +201,7 @@ namespace WelmeVia
                         {
                             if (!currentDelPolygons.Contains(polyTwo))
                             {
-                                if (carefree.CsCmpTwoPolygons(basicGeometries[polyOne],
+                                if (polygonOperation.CsCmpTwoPolygons(basicGeometries[polyOne],
                                                               basicGeometries[polyTwo]) ==
                                                                 PolygonOperation.ComparePolygonTypeEnum.POL2_IN_POL1)
                                 {
@@ -252,8 +252,8 @@ namespace WelmeVia
                                                                                         Tekla.Structures.Model.Polygon pol1,
                                                                                         Tekla.Structures.Model.Polygon pol2)
         {
-            PolygonOperation carefree = new PolygonOperation();
-            return carefree.CsCmpTwoPolygons(pol1, pol2);
+            PolygonOperation polygonOperation = new PolygonOperation();
+            return polygonOperation.CsCmpTwoPolygons(pol1, pol2);
         }
 
         /// <summary>
@@ -361,8 +361,8 @@ namespace WelmeVia
         /// <returns>The horizontality of the vector.</returns>
         public static bool IsVectorHorizontal(Vector vect)
         {
-            if (Compare.GT(Math.Abs((vect.GetNormal() as Geometry3d.Point).X), Constants.CS_EPSILON)
-                && Compare.LE(Math.Abs((vect.GetNormal() as Geometry3d.Point).Y), Constants.CS_EPSILON))
+            if (Compare.GT(Math.Abs(vect.GetNormal().X), Constants.CS_EPSILON)
+                && Compare.LE(Math.Abs(vect.GetNormal().Y), Constants.CS_EPSILON))
             {
                 return true;
             }
@@ -376,8 +376,8 @@ namespace WelmeVia
         /// <returns>The verticality of the vector.</returns>
         public static bool IsVectorVertical(Vector vect)
         {
-            if (Compare.LE(Math.Abs((vect.GetNormal() as Geometry3d.Point).X), Constants.CS_EPSILON)
-                && Compare.GT(Math.Abs((vect.GetNormal() as Geometry3d.Point).Y), Constants.CS_EPSILON))
+            if (Compare.LE(Math.Abs(vect.GetNormal().X), Constants.CS_EPSILON)
+                && Compare.GT(Math.Abs(vect.GetNormal().Y), Constants.CS_EPSILON))
             {
                 return true;
             }
@@ -386,7 +386,7 @@ namespace WelmeVia
 
         #endregion // Methods with polygons
 
-        #region Point traming methods
+        #region Point trimming methods
 
         /// <summary>
         /// Method to trim point of polygon with the default axis.
@@ -450,9 +450,9 @@ namespace WelmeVia
             return point;
         }
 
-        #endregion // Point traming methods
+        #endregion // Point trimming methods
 
-        #region Polygon triming methods
+        #region Polygon trimming methods
 
         /// <summary>
         /// Method to trim polygon.
@@ -497,7 +497,7 @@ namespace WelmeVia
             TrimPolygon(ref polygon, "z");
         }
 
-        #endregion // Polygon triming methods
+        #endregion // Polygon trimming methods
 
         #region Support string methods
 
@@ -511,8 +511,8 @@ namespace WelmeVia
         {
             // String to return.
             string res = string.Empty;
-            string lastOne = string.Empty;
-            string lastTwo = string.Empty;
+            string widthString = string.Empty;
+            string heightString = string.Empty;
             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo(ResourceStrings.LookupString(23555));
 
             // Rounding internals.
@@ -521,14 +521,14 @@ namespace WelmeVia
 
             try
             {
-                lastOne = Convert.ToString(xRounded, culture);
-                lastTwo = Convert.ToString(yRounded, culture);
+                widthString = Convert.ToString(xRounded, culture);
+                heightString = Convert.ToString(yRounded, culture);
             }
             catch {
-                lastOne = ResourceStrings.LookupString(23577);
-                lastTwo = ResourceStrings.LookupString(23577);
+                widthString = ResourceStrings.LookupString(23577);
+                heightString = ResourceStrings.LookupString(23577);
             } finally {
-                res = lastOne + ResourceStrings.LookupString(23624) + lastTwo;
+                res = widthString + ResourceStrings.LookupString(23624) + heightString;
             }
             return res;
         }
@@ -549,7 +549,7 @@ namespace WelmeVia
             foreach (var elem in list)
             {
                 // Update double from the collection.
-                checkValue = (double)elem;
+                checkValue = elem;
 
                 bool result = Compare.EQ(checkValue, value);
                 if (result)

@@ -16,8 +16,8 @@ namespace WelmeVia
         private ConnectedWith ConnectWith { get; set; }
         private bool UDApart_IsUsable { get; set; }
         public string udaName { get { return UDAdataName; } protected set { UDAdataName = value; } }
-        public int udaType { get { return (int)UDAdataType; } protected set { UDAdataType = value; } }
-        public string udaValue { get { return (string)UDAdataValue; } set { UDAdataValue = value; } }
+        public int udaType { get { return UDAdataType; } protected set { UDAdataType = value; } }
+        public string udaValue { get { return UDAdataValue; } set { UDAdataValue = value; } }
         public ConnectedWith connectWith { get { return ConnectWith; } protected set { ConnectWith = value; } }
         public Part originPart
         {
@@ -34,17 +34,17 @@ namespace WelmeVia
                 if ((UDApart != null) && (UDApart_IsUsable))
                 {
                     string stringValue = string.Empty;
-                    if (udaType == 0) // string
+                    if (udaType == (int)IntType.STRING)
                     {
                         UDApart.GetUserProperty(udaName, ref stringValue);
                     }
-                    else if (udaType == 1) // int
+                    else if (udaType == (int)IntType.INT)
                     {
                         int intVal = 0;
                         UDApart.GetUserProperty(udaName, ref intVal);
                         stringValue = intVal.ToString();
                     }
-                    else if (udaType == 2) // double
+                    else if (udaType == (int)IntType.DOUBLE)
                     {
                         double doubleVal = 0.0;
                         UDApart.GetUserProperty(udaName, ref doubleVal);
@@ -202,8 +202,8 @@ namespace WelmeVia
                             {
                                 try
                                 {
-                                    int itspecificalValueINT = Convert.ToInt32(udaValue);
-                                    part.SetUserProperty(udaName, itspecificalValueINT);
+                                    int intValue = Convert.ToInt32(udaValue);
+                                    part.SetUserProperty(udaName, intValue);
                                 }
                                 catch { }
                             }
@@ -214,8 +214,8 @@ namespace WelmeVia
                             {
                                 try
                                 {
-                                    double itspecificalValueDouble = Convert.ToDouble(udaValue);
-                                    part.SetUserProperty(udaName, itspecificalValueDouble);
+                                    double doubleValue = Convert.ToDouble(udaValue);
+                                    part.SetUserProperty(udaName, doubleValue);
                                 }
                                 catch { }
                             }
