@@ -60,12 +60,12 @@ namespace WelmeVia
         /// the vertical play type
         /// </SUMMARY>
         [StructuresField("vert_play_type")]
-        public int verticalalPlays;
+        public int verticalPlays;
         /// <SUMMARY>
         /// the vertical play value
         /// </SUMMARY>
         [StructuresField("vert_play_val")]
-        public double verticaPlayValue;
+        public double verticalPlayValue;
         /// <SUMMARY>
         /// the distance type for vertical play
         /// </SUMMARY>
@@ -80,7 +80,7 @@ namespace WelmeVia
         /// split only cast unit profiles
         /// </SUMMARY>
         [StructuresField("splitCastUnit")]
-        public int splitOnluCastUnitProfiles;
+        public int splitOnlyCastUnitProfiles;
         /// <SUMMARY>
         /// the ignored horizontal overlap value
         /// </SUMMARY>

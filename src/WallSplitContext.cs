@@ -186,11 +186,11 @@ internal class WallSplitContext
         verticalCutsSensitivity = data.verticalCutsSensitivity;
         horizontalPlays = data.horizontalPlays;
         horizontalPlayValue = data.horizontalPlayValue;
-        verticalPlays = data.verticalalPlays;
-        verticalPlayValue = data.verticaPlayValue;
+        verticalPlays = data.verticalPlays;
+        verticalPlayValue = data.verticalPlayValue;
         verticalPlayDistanceType = data.verticalPlayDistanceType;
         horizontalPlayDistanceType = data.horizontalPlayDistanceType;
-        splitOnlyCastUnitProfiles = data.splitOnluCastUnitProfiles;
+        splitOnlyCastUnitProfiles = data.splitOnlyCastUnitProfiles;
         ignoredHorizontalOverlaps = data.ignoredHorizontalOverlapsInNextSquare;
         ignoredVerticalOverlaps = data.ignoredVerticalOverlapsInNextSquare;
 
@@ -254,15 +254,15 @@ internal class WallSplitContext
 
         if (verticalPlays == 0)
         {
-            verticalPlays = 1;
+            verticalPlays = (int)PlayTypes.ZERO;
         }
         else if (verticalPlays == 1)
         {
-            verticalPlays = 2;
+            verticalPlays = (int)PlayTypes.VALUE;
         }
         else
         {
-            verticalPlays = 3;
+            verticalPlays = (int)PlayTypes.PROFILE;
         }
 
         if (pluginCaller.IsDefaultValue(horizontalPlays))
@@ -272,15 +272,15 @@ internal class WallSplitContext
 
         if (horizontalPlays == 0)
         {
-            horizontalPlays = 1;
+            horizontalPlays = (int)PlayTypes.ZERO;
         }
         else if (horizontalPlays == 1)
         {
-            horizontalPlays = 2;
+            horizontalPlays = (int)PlayTypes.VALUE;
         }
         else
         {
-            horizontalPlays = 3;
+            horizontalPlays = (int)PlayTypes.PROFILE;
         }
 
         if (pluginCaller.IsDefaultValue(verticalPlayValue))
@@ -295,20 +295,20 @@ internal class WallSplitContext
 
         if (horizontalPlayDistanceType == 0)
         {
-            horizontalPlayDistanceType = 1;
+            horizontalPlayDistanceType = (int)PointDistanceType.FROM_CENTERLINE;
         }
         else
         {
-            horizontalPlayDistanceType = 2;
+            horizontalPlayDistanceType = (int)PointDistanceType.FROM_REFERENCE_POINTS;
         }
 
         if (verticalPlayDistanceType == 0)
         {
-            verticalPlayDistanceType = 1;
+            verticalPlayDistanceType = (int)PointDistanceType.FROM_CENTERLINE;
         }
         else
         {
-            verticalPlayDistanceType = 2;
+            verticalPlayDistanceType = (int)PointDistanceType.FROM_REFERENCE_POINTS;
         }
 
         if (pluginCaller.IsDefaultValue(horizontalCutsSensitivity))
@@ -318,15 +318,15 @@ internal class WallSplitContext
 
         if (horizontalCutsSensitivity == 0)
         {
-            horizontalCutsSensitivity = 1;
+            horizontalCutsSensitivity = (int)CuttingSensitivityTypes.THROUGH_ALL;
         }
         else if (horizontalCutsSensitivity == 1)
         {
-            horizontalCutsSensitivity = 2;
+            horizontalCutsSensitivity = (int)CuttingSensitivityTypes.THROUGH_INVOLVED;
         }
         else if (horizontalCutsSensitivity == 2)
         {
-            horizontalCutsSensitivity = 3;
+            horizontalCutsSensitivity = (int)CuttingSensitivityTypes.ONLY_LINKEDLINE;
         }
 
         if (pluginCaller.IsDefaultValue(verticalCutsSensitivity))
@@ -336,15 +336,15 @@ internal class WallSplitContext
 
         if (verticalCutsSensitivity == 0)
         {
-            verticalCutsSensitivity = 1;
+            verticalCutsSensitivity = (int)CuttingSensitivityTypes.THROUGH_ALL;
         }
         else if (verticalCutsSensitivity == 1)
         {
-            verticalCutsSensitivity = 2;
+            verticalCutsSensitivity = (int)CuttingSensitivityTypes.THROUGH_INVOLVED;
         }
         else if (verticalCutsSensitivity == 2)
         {
-            verticalCutsSensitivity = 3;
+            verticalCutsSensitivity = (int)CuttingSensitivityTypes.ONLY_LINKEDLINE;
         }
 
         if (pluginCaller.IsDefaultValue(splitOnlyCastUnitProfiles))
@@ -371,15 +371,15 @@ internal class WallSplitContext
 
         if (wallPartPrefixType == 1)
         {
-            wallPartPrefixType = 1;
+            wallPartPrefixType = (int)PrefixSourceTypes.PART_POS_NR;
         }
         else if (wallPartPrefixType == 2)
         {
-            wallPartPrefixType = 2;
+            wallPartPrefixType = (int)PrefixSourceTypes.ASS_POS_NR;
         }
         else
         {
-            wallPartPrefixType = 0;
+            wallPartPrefixType = (int)PrefixSourceTypes.TEXT;
         }
 
 
@@ -388,15 +388,15 @@ internal class WallSplitContext
 
         if (wallAssPrefixType == 1)
         {
-            wallAssPrefixType = 1;
+            wallAssPrefixType = (int)PrefixSourceTypes.PART_POS_NR;
         }
         else if (wallAssPrefixType == 2)
         {
-            wallAssPrefixType = 2;
+            wallAssPrefixType = (int)PrefixSourceTypes.ASS_POS_NR;
         }
         else
         {
-            wallAssPrefixType = 0;
+            wallAssPrefixType = (int)PrefixSourceTypes.TEXT;
         }
 
         if (pluginCaller.IsDefaultValue(wallAssPrefix))
@@ -418,15 +418,15 @@ internal class WallSplitContext
 
         if (beamPartPrefixType == 1)
         {
-            beamPartPrefixType = 1;
+            beamPartPrefixType = (int)PrefixSourceTypes.PART_POS_NR;
         }
         else if (beamPartPrefixType == 2)
         {
-            beamPartPrefixType = 2;
+            beamPartPrefixType = (int)PrefixSourceTypes.ASS_POS_NR;
         }
         else
         {
-            beamPartPrefixType = 0;
+            beamPartPrefixType = (int)PrefixSourceTypes.TEXT;
         }
 
         if (pluginCaller.IsDefaultValue(beamPartPrefix))
@@ -434,15 +434,15 @@ internal class WallSplitContext
 
         if (beamAssPrefixType == 1)
         {
-            beamAssPrefixType = 1;
+            beamAssPrefixType = (int)PrefixSourceTypes.PART_POS_NR;
         }
         else if (beamAssPrefixType == 2)
         {
-            beamAssPrefixType = 2;
+            beamAssPrefixType = (int)PrefixSourceTypes.ASS_POS_NR;
         }
         else
         {
-            beamAssPrefixType = 0;
+            beamAssPrefixType = (int)PrefixSourceTypes.TEXT;
         }
 
         if (pluginCaller.IsDefaultValue(beamAssPrefix))
@@ -462,15 +462,15 @@ internal class WallSplitContext
 
         if (embedPartPrefixType == 1)
         {
-            embedPartPrefixType = 1;
+            embedPartPrefixType = (int)PrefixSourceTypes.PART_POS_NR;
         }
         else if (embedPartPrefixType == 2)
         {
-            embedPartPrefixType = 2;
+            embedPartPrefixType = (int)PrefixSourceTypes.ASS_POS_NR;
         }
         else
         {
-            embedPartPrefixType = 0;
+            embedPartPrefixType = (int)PrefixSourceTypes.TEXT;
         }
 
         if (pluginCaller.IsDefaultValue(embedPartPrefix))
@@ -478,15 +478,15 @@ internal class WallSplitContext
 
         if (embedAssPrefixType == 1)
         {
-            embedAssPrefixType = 1;
+            embedAssPrefixType = (int)PrefixSourceTypes.PART_POS_NR;
         }
         else if (embedAssPrefixType == 2)
         {
-            embedAssPrefixType = 2;
+            embedAssPrefixType = (int)PrefixSourceTypes.ASS_POS_NR;
         }
         else
         {
-            embedAssPrefixType = 0;
+            embedAssPrefixType = (int)PrefixSourceTypes.TEXT;
         }
 
         if (pluginCaller.IsDefaultValue(embedAssPrefix))
@@ -521,9 +521,9 @@ internal class WallSplitContext
             createWallsAs = 0;
         //create wall
         if (createWallsAs == 0)
-            createWallsAs = 1;
+            createWallsAs = (int)WallsCreateAs.POLYGON_PLATE;
         else
-            createWallsAs = 2;
+            createWallsAs = (int)WallsCreateAs.BEAM_PROFILE;
 
         if (pluginCaller.IsDefaultValue(embedsConnectedAs))
             embedsConnectedAs = 0;
