@@ -194,7 +194,7 @@ namespace WelmeVia.Tests
                 Weld weld = new Weld { MainObject = first, SecondaryObject = second };
                 weld.Insert();
                 PluginHost.SelectInUI(first, second, weld);
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<ComboBox>(form, "m_computerSelectionUserControl"), new object[] { System.EventArgs.Empty });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<ComboBox>(form, "m_filterComboBox"), new object[] { System.EventArgs.Empty });
 
                 Click(form, "m_createButton");
 

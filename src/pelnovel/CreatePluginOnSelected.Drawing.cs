@@ -8,7 +8,7 @@ namespace pelnovel
 		/// <summary>
 		/// Model objects selected in the open drawing that pass the filter
 		/// </summary>
-		private List<Tekla.Structures.Drawing.ModelObject> GetDrawingObjectsOnWhichCreateMultilineText()
+		private List<Tekla.Structures.Drawing.ModelObject> GetDrawingObjectsOnWhichCreatePlugin()
 		{
 			List<Tekla.Structures.Drawing.ModelObject> oResult = new List<Tekla.Structures.Drawing.ModelObject>();
 			DrawingObjectEnumerator oEnumerator = new DrawingHandler().GetDrawingObjectSelector().GetSelected();

@@ -25,7 +25,7 @@ namespace pelnovel
 		/// <summary>
 		/// Localization class
 		/// </summary>
-		private CSLocalization m_localiztion;
+		private CSLocalization m_localization;
 
 		/// <summary>
 		/// Filter name
@@ -87,7 +87,7 @@ namespace pelnovel
 		private System.Windows.Forms.ProgressBar m_progressBar;
 		private System.Windows.Forms.TableLayoutPanel m_masterPanel;
 		private System.Windows.Forms.Panel m_progressPanel;
-		private System.Windows.Forms.ComboBox m_computerSelectionUserControl;
+		private System.Windows.Forms.ComboBox m_filterComboBox;
 		private System.Windows.Forms.Label m_filterLabel;
 		private System.Windows.Forms.TableLayoutPanel m_cpiMainLayoutTableLayoutPanel;
 		private System.Windows.Forms.Panel m_filterComboPanel;
@@ -100,7 +100,7 @@ namespace pelnovel
 		{
 			this.InitializeComponent();
 			this.UsedOn = ModelObjectTypes.ModelObjets;
-			this.m_localiztion = new CSLocalization("");
+			this.m_localization = new CSLocalization("");
 			this.m_sFilterName = C_DEFAULT_FILTER;
 			this.m_aCompanies = new List<string>();
 			this.m_bShowFilter = true;
@@ -391,7 +391,7 @@ namespace pelnovel
 		/// </summary>
 		private void SetProgressBarOptions()
 		{
-			this.m_computerSelectionUserControl.Visible = this.m_bShowFilter;
+			this.m_filterComboBox.Visible = this.m_bShowFilter;
 			this.m_filterLabel.Visible = this.m_bShowFilter;
 			if (this.m_bShowFilter)
 			{
@@ -432,7 +432,7 @@ namespace pelnovel
 		/// <param name="e">Inherited event parameters from EventArgs</param>
 		private void OnLoad(object sender, EventArgs e)
 		{
-			this.m_localiztion.Localize(this);
+			this.m_localization.Localize(this);
 			this.FillFilters(true);
 		}
 
@@ -463,7 +463,7 @@ namespace pelnovel
 
 					if (this.UsedOn == ModelObjectTypes.DrawingParts)
 					{
-						List<Tekla.Structures.Drawing.ModelObject> aObjects = this.GetDrawingObjectsOnWhichCreateMultilineText();
+						List<Tekla.Structures.Drawing.ModelObject> aObjects = this.GetDrawingObjectsOnWhichCreatePlugin();
 						this.m_progressBar.Maximum = aObjects.Count;
 						this.m_progressBar.Visible = this.m_bShowProgress;
 						int i_value = 0;
@@ -500,11 +500,11 @@ namespace pelnovel
 					}
 					else
 					{
-						List<Tekla.Structures.Model.ModelObject> aSelectectObjects = this.GetModelObjectsOnWhichCreateMultilineText();
-						this.m_progressBar.Maximum = aSelectectObjects.Count;
+						List<Tekla.Structures.Model.ModelObject> aSelectedObjects = this.GetModelObjectsOnWhichCreatePlugin();
+						this.m_progressBar.Maximum = aSelectedObjects.Count;
 						this.m_progressBar.Visible = this.m_bShowProgress;
 						int i_value = 0;
-						foreach (Tekla.Structures.Model.ModelObject mObject in aSelectectObjects)
+						foreach (Tekla.Structures.Model.ModelObject mObject in aSelectedObjects)
 						{
 							i_value = this.m_progressBar.Value = i_value + 1;
 							this.m_progressBar.Update();
@@ -536,11 +536,11 @@ namespace pelnovel
 						}
 					}
 					this.m_progressBar.Visible = false;
-					string s_info = this.m_localiztion.GetText("Created {0} rows.");
+					string s_info = this.m_localization.GetText("Created {0} rows.");
 					this.m_progressLabel.Text = s_info.Replace("{0}", i_countCreated.ToString());
 					this.m_progressLabel.Visible = this.m_bShowProgress;
 					this.m_Model.CommitChanges();
-					this.AppendModelComponentsToPath(ResourceStrings.LookupString(21860) + this.ParentForm.GetType().Name + ResourceStrings.LookupString(27409), "cs.standard");
+					this.DeleteFileFromOptionLocations(ResourceStrings.LookupString(21860) + this.ParentForm.GetType().Name + ResourceStrings.LookupString(27409), "cs.standard");
 					if (this.m_onAllCreationDone != null)
 					{
 						this.m_onAllCreationDone(aCreated, new EventArgs());
@@ -566,7 +566,7 @@ namespace pelnovel
 		/// <param name="e">Inherited event parameters from EventArgs</param>
 		private void OnSelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.FilterName = this.m_computerSelectionUserControl.SelectedItem.ToString();
+			this.FilterName = this.m_filterComboBox.SelectedItem.ToString();
 		}
 
 		/// <summary>
@@ -703,7 +703,7 @@ namespace pelnovel
 		/// Get all selected objects
 		/// </summary>
 		/// <returns>List of ModelObject</returns>
-		private List<Tekla.Structures.Model.ModelObject> GetModelObjectsOnWhichCreateMultilineText()
+		private List<Tekla.Structures.Model.ModelObject> GetModelObjectsOnWhichCreatePlugin()
 		{
 			List<Tekla.Structures.Model.ModelObject> oResult = new List<Tekla.Structures.Model.ModelObject>();
 			ModelObjectEnumerator mEnumerator = new ModelObjectSelector().GetSelectedObjects();
@@ -837,15 +837,15 @@ namespace pelnovel
 					this.m_aCompanies.AddRange(s_user.Split(';'));
 					this.m_aCompanies.AddRange(s_parent.Split(';'));
 					this.m_aCompanies.AddRange(s_firm.Split(';'));
-					this.m_computerSelectionUserControl.Items.Clear();
-					this.m_computerSelectionUserControl.Items.AddRange(this.GetEnvironments(this.m_aCompanies).ToArray());
+					this.m_filterComboBox.Items.Clear();
+					this.m_filterComboBox.Items.AddRange(this.GetEnvironments(this.m_aCompanies).ToArray());
 					this.SetFilterName(C_DEFAULT_FILTER);
 				}
 				else
 				{
-					this.FilterName = Convert.ToString(this.m_computerSelectionUserControl.SelectedItem);
-					this.m_computerSelectionUserControl.Items.Clear();
-					this.m_computerSelectionUserControl.Items.AddRange(this.GetEnvironments(this.m_aCompanies).ToArray());
+					this.FilterName = Convert.ToString(this.m_filterComboBox.SelectedItem);
+					this.m_filterComboBox.Items.Clear();
+					this.m_filterComboBox.Items.AddRange(this.GetEnvironments(this.m_aCompanies).ToArray());
 					this.SetFilterName(this.FilterName);
 				}
 			}
@@ -885,7 +885,7 @@ namespace pelnovel
 		/// </summary>
 		/// <param name="p_sFileName">Search file mask</param>
 		/// <param name="p_sText">Text to search</param>
-		private void AppendModelComponentsToPath(string p_sFileName, string p_sText)
+		private void DeleteFileFromOptionLocations(string p_sFileName, string p_sText)
 		{
 
 			foreach (string s_path in this.GetAdvanceOptionsLocations())
@@ -921,14 +921,14 @@ namespace pelnovel
 		{
 			try
 			{
-				this.m_computerSelectionUserControl.SelectedItem = p_sFilterName;
+				this.m_filterComboBox.SelectedItem = p_sFilterName;
 				this.m_sFilterName = p_sFilterName;
 			}
 			catch
 			{
 				try
 				{
-					this.m_computerSelectionUserControl.SelectedItem = C_DEFAULT_FILTER;
+					this.m_filterComboBox.SelectedItem = C_DEFAULT_FILTER;
 					this.m_sFilterName = C_DEFAULT_FILTER;
 				}
 				catch
@@ -960,7 +960,7 @@ namespace pelnovel
 			this.m_progressBar = new System.Windows.Forms.ProgressBar();
 			this.m_masterPanel = new System.Windows.Forms.TableLayoutPanel();
 			this.m_filterComboPanel = new System.Windows.Forms.Panel();
-			this.m_computerSelectionUserControl = new System.Windows.Forms.ComboBox();
+			this.m_filterComboBox = new System.Windows.Forms.ComboBox();
 			this.m_filterLabelPanel = new System.Windows.Forms.Panel();
 			this.m_filterLabel = new System.Windows.Forms.Label();
 			this.m_progressPanel = new System.Windows.Forms.Panel();
@@ -1021,24 +1021,24 @@ namespace pelnovel
 			// 
 			// m_filterComboPanel
 			// 
-			this.m_filterComboPanel.Controls.Add(this.m_computerSelectionUserControl);
+			this.m_filterComboPanel.Controls.Add(this.m_filterComboBox);
 			this.m_filterComboPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.m_filterComboPanel.Location = new System.Drawing.Point(183, 3);
 			this.m_filterComboPanel.Name = ResourceStrings.LookupString(27800);
 			this.m_filterComboPanel.Size = new System.Drawing.Size(214, 24);
 			this.m_filterComboPanel.TabIndex = 1;
 			// 
-			// m_computerSelectionUserControl
+			// m_filterComboBox
 			// 
-			this.m_computerSelectionUserControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.m_computerSelectionUserControl.FormattingEnabled = true;
-			this.m_computerSelectionUserControl.Items.AddRange(new object[] { "standard" });
-			this.m_computerSelectionUserControl.Location = new System.Drawing.Point(25, 2);
-			this.m_computerSelectionUserControl.Name = ResourceStrings.LookupString(27882);
-			this.m_computerSelectionUserControl.Size = new System.Drawing.Size(186, 21);
-			this.m_computerSelectionUserControl.TabIndex = 1;
-			this.m_computerSelectionUserControl.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChanged);
-			this.m_computerSelectionUserControl.Click += new System.EventHandler(this.OnMouseClick);
+			this.m_filterComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.m_filterComboBox.FormattingEnabled = true;
+			this.m_filterComboBox.Items.AddRange(new object[] { "standard" });
+			this.m_filterComboBox.Location = new System.Drawing.Point(25, 2);
+			this.m_filterComboBox.Name = ResourceStrings.LookupString(27882);
+			this.m_filterComboBox.Size = new System.Drawing.Size(186, 21);
+			this.m_filterComboBox.TabIndex = 1;
+			this.m_filterComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChanged);
+			this.m_filterComboBox.Click += new System.EventHandler(this.OnMouseClick);
 			// 
 			// m_filterLabelPanel
 			// 
