@@ -26,24 +26,24 @@ namespace WelmeVia {
         private HelpProvider helpProvider;
         private TabControl tabControl;
         private TabPage tabPageSplitCommon;
-        private TabPage tabPageModifyShape;
+        private TabPage tabPageAbout;
         private Label labelVersion;
         private Label labelRelease;
         private PictureBox pictureBox;
-        private TextBox posThick;
-        private TextBox negThick;
-        private TextBox posOffset;
-        private TextBox negOffset;
-        private TabPage tabPage1;
-        private CheckBox showBric;
-        private CheckBox extendBric;
-        private CheckBox modifyOffset;
-        private GroupBox exendOffset;
-        private CheckBox extendLeft;
-        private GroupBox extendRight;
-        private TextBox exendRight1;
-        private CheckBox extendRight3;
-        private TextBox exendRight2;
+        private TextBox side2Value2TextBox;
+        private TextBox side2Value1TextBox;
+        private TextBox side1Value2TextBox;
+        private TextBox side1Value1TextBox;
+        private TabPage tabPagePieces;
+        private CheckBox group1CCheckBox;
+        private CheckBox group1BCheckBox;
+        private CheckBox group1ACheckBox;
+        private GroupBox group1GroupBox;
+        private CheckBox group1ECheckBox;
+        private GroupBox group2GroupBox;
+        private TextBox group2HTextBox;
+        private CheckBox group2HCheckBox;
+        private TextBox group2DTextBox;
         private TextBox group2BTextBox;
         private TextBox group2ATextBox;
         private CheckBox group2ECheckBox;
@@ -69,7 +69,7 @@ namespace WelmeVia {
         private CheckBox value3CheckBox;
         private CheckBox value2CheckBox;
         private CheckBox value1CheckBox;
-        private TabPage tabPage2;
+        private TabPage tabPageAttributes;
         private Label grid2TextHeaderLabel;
         private CheckBox grid2Row5ComboCheckBox;
         private TextBox grid2Row1TextBox;
@@ -148,10 +148,10 @@ namespace WelmeVia {
         private CheckBox group2FCheckBox;
         private TextBox group1GTextBox;
         private CheckBox group1FCheckBox;
-        private CheckBox posThickCheckBox;
-        private CheckBox negThickCheckBox;
-        private CheckBox posOffsetCheckBox;
-        private CheckBox negOffsetCheckBox;
+        private CheckBox side2Value2CheckBox;
+        private CheckBox side2Value1CheckBox;
+        private CheckBox side1Value2CheckBox;
+        private CheckBox side1Value1CheckBox;
         private Label labelSide2;
         private Label labelSide2Value2;
         private Label labelSide1Value2;
@@ -305,13 +305,13 @@ namespace WelmeVia {
         private void tabPageSplitCommon_Click(object sender, EventArgs e) {
         }
 
-        private void extendRight_Enter(object sender, EventArgs e) {
+        private void group2GroupBox_Enter(object sender, EventArgs e) {
         }
 
-        private void tabPage1_Click(object sender, EventArgs e) {
+        private void tabPagePieces_Click(object sender, EventArgs e) {
         }
 
-        private void tabPage2_Click(object sender, EventArgs e) {
+        private void tabPageAttributes_Click(object sender, EventArgs e) {
         }
 
         private void extra1Label_Click(object sender, EventArgs e) {
@@ -381,7 +381,7 @@ namespace WelmeVia {
         }
 
         private void group2CComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            exendRight2.Enabled = group2CComboBox.SelectedIndex == 0;
+            group2DTextBox.Enabled = group2CComboBox.SelectedIndex == 0;
         }
 
         private void group2FComboBox_SelectedIndexChanged(object sender, EventArgs e) {
@@ -452,21 +452,21 @@ namespace WelmeVia {
             pictureTitleLabel = new Label();
             firstModeCheckBox = new CheckBox();
             firstModeLabel = new Label();
-            posThickCheckBox = new CheckBox();
-            negThickCheckBox = new CheckBox();
-            posOffsetCheckBox = new CheckBox();
-            negOffsetCheckBox = new CheckBox();
+            side2Value2CheckBox = new CheckBox();
+            side2Value1CheckBox = new CheckBox();
+            side1Value2CheckBox = new CheckBox();
+            side1Value1CheckBox = new CheckBox();
             labelSide2 = new Label();
             labelSide2Value2 = new Label();
             labelSide1Value2 = new Label();
             labelSide2Value1 = new Label();
             labelSide1Value1 = new Label();
             labelSide1 = new Label();
-            posOffset = new TextBox();
-            negOffset = new TextBox();
-            posThick = new TextBox();
-            negThick = new TextBox();
-            tabPage1 = new TabPage();
+            side1Value2TextBox = new TextBox();
+            side1Value1TextBox = new TextBox();
+            side2Value2TextBox = new TextBox();
+            side2Value1TextBox = new TextBox();
+            tabPagePieces = new TabPage();
             option4CheckBox = new CheckBox();
             option4ComboBox = new ComboBox();
             group3GroupBox = new GroupBox();
@@ -498,24 +498,24 @@ namespace WelmeVia {
             option3CheckBox = new CheckBox();
             option2ComboBox = new ComboBox();
             option2CheckBox = new CheckBox();
-            extendRight = new GroupBox();
+            group2GroupBox = new GroupBox();
             group2FComboBox = new ComboBox();
             group2GCheckBox = new CheckBox();
             group2CComboBox = new ComboBox();
             group2DCheckBox = new CheckBox();
             group2GTextBox = new TextBox();
             group2FCheckBox = new CheckBox();
-            exendRight1 = new TextBox();
-            extendRight3 = new CheckBox();
+            group2HTextBox = new TextBox();
+            group2HCheckBox = new CheckBox();
             group2ETextBox = new TextBox();
-            exendRight2 = new TextBox();
+            group2DTextBox = new TextBox();
             group2BTextBox = new TextBox();
             group2ATextBox = new TextBox();
             group2ECheckBox = new CheckBox();
             group2CCheckBox = new CheckBox();
             group2BCheckBox = new CheckBox();
             group2ACheckBox = new CheckBox();
-            exendOffset = new GroupBox();
+            group1GroupBox = new GroupBox();
             group1FComboBox = new ComboBox();
             group1GCheckBox = new CheckBox();
             group1CComboBox = new ComboBox();
@@ -528,11 +528,11 @@ namespace WelmeVia {
             group1DTextBox = new TextBox();
             group1BTextBox = new TextBox();
             group1ATextBox = new TextBox();
-            extendLeft = new CheckBox();
-            showBric = new CheckBox();
-            extendBric = new CheckBox();
-            modifyOffset = new CheckBox();
-            tabPage2 = new TabPage();
+            group1ECheckBox = new CheckBox();
+            group1CCheckBox = new CheckBox();
+            group1BCheckBox = new CheckBox();
+            group1ACheckBox = new CheckBox();
+            tabPageAttributes = new TabPage();
             extra4TextBox = new TextBox();
             extra4CheckBox = new CheckBox();
             extra3TextBox = new TextBox();
@@ -613,7 +613,7 @@ namespace WelmeVia {
             grid1Row3TextBox = new TextBox();
             grid1Row3SecondTextBox = new TextBox();
             grid1Row3TextCheckBox = new CheckBox();
-            tabPageModifyShape = new TabPage();
+            tabPageAbout = new TabPage();
             labelVersionNumber = new Label();
             labelVersion = new Label();
             labelRelease = new Label();
@@ -625,14 +625,14 @@ namespace WelmeVia {
             tabControl.SuspendLayout();
             tabPageSplitCommon.SuspendLayout();
             ((ISupportInitialize)splitPictureBox).BeginInit();
-            tabPage1.SuspendLayout();
+            tabPagePieces.SuspendLayout();
             group3GroupBox.SuspendLayout();
-            extendRight.SuspendLayout();
-            exendOffset.SuspendLayout();
-            tabPage2.SuspendLayout();
+            group2GroupBox.SuspendLayout();
+            group1GroupBox.SuspendLayout();
+            tabPageAttributes.SuspendLayout();
             gridGroupBox2.SuspendLayout();
             gridGroupBox1.SuspendLayout();
-            tabPageModifyShape.SuspendLayout();
+            tabPageAbout.SuspendLayout();
             ((ISupportInitialize)pictureBox).BeginInit();
             SuspendLayout();
             // 
@@ -679,9 +679,9 @@ namespace WelmeVia {
             structuresExtender.SetAttributeTypeName(tabControl, null);
             structuresExtender.SetBindPropertyName(tabControl, null);
             tabControl.Controls.Add(tabPageSplitCommon);
-            tabControl.Controls.Add(tabPage1);
-            tabControl.Controls.Add(tabPage2);
-            tabControl.Controls.Add(tabPageModifyShape);
+            tabControl.Controls.Add(tabPagePieces);
+            tabControl.Controls.Add(tabPageAttributes);
+            tabControl.Controls.Add(tabPageAbout);
             tabControl.Dock = DockStyle.Fill;
             tabControl.Location = new Point(3, 52);
             tabControl.Name = ResourceStrings.LookupString(18473);
@@ -733,20 +733,20 @@ namespace WelmeVia {
             tabPageSplitCommon.Controls.Add(pictureTitleLabel);
             tabPageSplitCommon.Controls.Add(firstModeCheckBox);
             tabPageSplitCommon.Controls.Add(firstModeLabel);
-            tabPageSplitCommon.Controls.Add(posThickCheckBox);
-            tabPageSplitCommon.Controls.Add(negThickCheckBox);
-            tabPageSplitCommon.Controls.Add(posOffsetCheckBox);
-            tabPageSplitCommon.Controls.Add(negOffsetCheckBox);
+            tabPageSplitCommon.Controls.Add(side2Value2CheckBox);
+            tabPageSplitCommon.Controls.Add(side2Value1CheckBox);
+            tabPageSplitCommon.Controls.Add(side1Value2CheckBox);
+            tabPageSplitCommon.Controls.Add(side1Value1CheckBox);
             tabPageSplitCommon.Controls.Add(labelSide2);
             tabPageSplitCommon.Controls.Add(labelSide2Value2);
             tabPageSplitCommon.Controls.Add(labelSide1Value2);
             tabPageSplitCommon.Controls.Add(labelSide2Value1);
             tabPageSplitCommon.Controls.Add(labelSide1Value1);
             tabPageSplitCommon.Controls.Add(labelSide1);
-            tabPageSplitCommon.Controls.Add(posOffset);
-            tabPageSplitCommon.Controls.Add(negOffset);
-            tabPageSplitCommon.Controls.Add(posThick);
-            tabPageSplitCommon.Controls.Add(negThick);
+            tabPageSplitCommon.Controls.Add(side1Value2TextBox);
+            tabPageSplitCommon.Controls.Add(side1Value1TextBox);
+            tabPageSplitCommon.Controls.Add(side2Value2TextBox);
+            tabPageSplitCommon.Controls.Add(side2Value1TextBox);
             tabPageSplitCommon.Location = new Point(4, 22);
             tabPageSplitCommon.Name = ResourceStrings.LookupString(18469);
             tabPageSplitCommon.Padding = new Padding(3);
@@ -1301,57 +1301,57 @@ namespace WelmeVia {
             firstModeLabel.TabIndex = 27;
             firstModeLabel.Text = ResourceStrings.LookupString(19970);
             // 
-            // posThickCheckBox
+            // side2Value2CheckBox
             // 
-            structuresExtender.SetAttributeName(posThickCheckBox, ResourceStrings.LookupString(20076));
-            structuresExtender.SetAttributeTypeName(posThickCheckBox, null);
-            posThickCheckBox.AutoSize = true;
-            structuresExtender.SetBindPropertyName(posThickCheckBox, null);
-            structuresExtender.SetIsFilter(posThickCheckBox, true);
-            posThickCheckBox.Location = new Point(190, 101);
-            posThickCheckBox.Name = ResourceStrings.LookupString(20088);
-            posThickCheckBox.Size = new Size(15, 14);
-            posThickCheckBox.TabIndex = 26;
-            posThickCheckBox.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(side2Value2CheckBox, ResourceStrings.LookupString(20076));
+            structuresExtender.SetAttributeTypeName(side2Value2CheckBox, null);
+            side2Value2CheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(side2Value2CheckBox, null);
+            structuresExtender.SetIsFilter(side2Value2CheckBox, true);
+            side2Value2CheckBox.Location = new Point(190, 101);
+            side2Value2CheckBox.Name = ResourceStrings.LookupString(20088);
+            side2Value2CheckBox.Size = new Size(15, 14);
+            side2Value2CheckBox.TabIndex = 26;
+            side2Value2CheckBox.UseVisualStyleBackColor = true;
             // 
-            // negThickCheckBox
+            // side2Value1CheckBox
             // 
-            structuresExtender.SetAttributeName(negThickCheckBox, ResourceStrings.LookupString(20085));
-            structuresExtender.SetAttributeTypeName(negThickCheckBox, null);
-            negThickCheckBox.AutoSize = true;
-            structuresExtender.SetBindPropertyName(negThickCheckBox, null);
-            structuresExtender.SetIsFilter(negThickCheckBox, true);
-            negThickCheckBox.Location = new Point(190, 77);
-            negThickCheckBox.Name = ResourceStrings.LookupString(20035);
-            negThickCheckBox.Size = new Size(15, 14);
-            negThickCheckBox.TabIndex = 25;
-            negThickCheckBox.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(side2Value1CheckBox, ResourceStrings.LookupString(20085));
+            structuresExtender.SetAttributeTypeName(side2Value1CheckBox, null);
+            side2Value1CheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(side2Value1CheckBox, null);
+            structuresExtender.SetIsFilter(side2Value1CheckBox, true);
+            side2Value1CheckBox.Location = new Point(190, 77);
+            side2Value1CheckBox.Name = ResourceStrings.LookupString(20035);
+            side2Value1CheckBox.Size = new Size(15, 14);
+            side2Value1CheckBox.TabIndex = 25;
+            side2Value1CheckBox.UseVisualStyleBackColor = true;
             // 
-            // posOffsetCheckBox
+            // side1Value2CheckBox
             // 
-            structuresExtender.SetAttributeName(posOffsetCheckBox, ResourceStrings.LookupString(20061));
-            structuresExtender.SetAttributeTypeName(posOffsetCheckBox, null);
-            posOffsetCheckBox.AutoSize = true;
-            structuresExtender.SetBindPropertyName(posOffsetCheckBox, null);
-            structuresExtender.SetIsFilter(posOffsetCheckBox, true);
-            posOffsetCheckBox.Location = new Point(190, 46);
-            posOffsetCheckBox.Name = ResourceStrings.LookupString(20054);
-            posOffsetCheckBox.Size = new Size(15, 14);
-            posOffsetCheckBox.TabIndex = 24;
-            posOffsetCheckBox.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(side1Value2CheckBox, ResourceStrings.LookupString(20061));
+            structuresExtender.SetAttributeTypeName(side1Value2CheckBox, null);
+            side1Value2CheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(side1Value2CheckBox, null);
+            structuresExtender.SetIsFilter(side1Value2CheckBox, true);
+            side1Value2CheckBox.Location = new Point(190, 46);
+            side1Value2CheckBox.Name = ResourceStrings.LookupString(20054);
+            side1Value2CheckBox.Size = new Size(15, 14);
+            side1Value2CheckBox.TabIndex = 24;
+            side1Value2CheckBox.UseVisualStyleBackColor = true;
             // 
-            // negOffsetCheckBox
+            // side1Value1CheckBox
             // 
-            structuresExtender.SetAttributeName(negOffsetCheckBox, ResourceStrings.LookupString(20384));
-            structuresExtender.SetAttributeTypeName(negOffsetCheckBox, null);
-            negOffsetCheckBox.AutoSize = true;
-            structuresExtender.SetBindPropertyName(negOffsetCheckBox, null);
-            structuresExtender.SetIsFilter(negOffsetCheckBox, true);
-            negOffsetCheckBox.Location = new Point(190, 22);
-            negOffsetCheckBox.Name = ResourceStrings.LookupString(20415);
-            negOffsetCheckBox.Size = new Size(15, 14);
-            negOffsetCheckBox.TabIndex = 23;
-            negOffsetCheckBox.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(side1Value1CheckBox, ResourceStrings.LookupString(20384));
+            structuresExtender.SetAttributeTypeName(side1Value1CheckBox, null);
+            side1Value1CheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(side1Value1CheckBox, null);
+            structuresExtender.SetIsFilter(side1Value1CheckBox, true);
+            side1Value1CheckBox.Location = new Point(190, 22);
+            side1Value1CheckBox.Name = ResourceStrings.LookupString(20415);
+            side1Value1CheckBox.Size = new Size(15, 14);
+            side1Value1CheckBox.TabIndex = 23;
+            side1Value1CheckBox.UseVisualStyleBackColor = true;
             // 
             // labelSide2
             // 
@@ -1425,75 +1425,75 @@ namespace WelmeVia {
             labelSide1.TabIndex = 17;
             labelSide1.Text = ResourceStrings.LookupString(20429);
             // 
-            // posOffset
+            // side1Value2TextBox
             // 
-            structuresExtender.SetAttributeName(posOffset, ResourceStrings.LookupString(20061));
-            structuresExtender.SetAttributeTypeName(posOffset, ResourceStrings.LookupString(18533));
-            structuresExtender.SetBindPropertyName(posOffset, ResourceStrings.LookupString(19220));
-            posOffset.Location = new Point(211, 43);
-            posOffset.Name = ResourceStrings.LookupString(20422);
-            posOffset.Size = new Size(133, 20);
-            posOffset.TabIndex = 4;
+            structuresExtender.SetAttributeName(side1Value2TextBox, ResourceStrings.LookupString(20061));
+            structuresExtender.SetAttributeTypeName(side1Value2TextBox, ResourceStrings.LookupString(18533));
+            structuresExtender.SetBindPropertyName(side1Value2TextBox, ResourceStrings.LookupString(19220));
+            side1Value2TextBox.Location = new Point(211, 43);
+            side1Value2TextBox.Name = ResourceStrings.LookupString(20422);
+            side1Value2TextBox.Size = new Size(133, 20);
+            side1Value2TextBox.TabIndex = 4;
             // 
-            // negOffset
+            // side1Value1TextBox
             // 
-            structuresExtender.SetAttributeName(negOffset, ResourceStrings.LookupString(20384));
-            structuresExtender.SetAttributeTypeName(negOffset, ResourceStrings.LookupString(18533));
-            structuresExtender.SetBindPropertyName(negOffset, ResourceStrings.LookupString(19220));
-            negOffset.Location = new Point(211, 19);
-            negOffset.Name = ResourceStrings.LookupString(20433);
-            negOffset.Size = new Size(133, 20);
-            negOffset.TabIndex = 2;
+            structuresExtender.SetAttributeName(side1Value1TextBox, ResourceStrings.LookupString(20384));
+            structuresExtender.SetAttributeTypeName(side1Value1TextBox, ResourceStrings.LookupString(18533));
+            structuresExtender.SetBindPropertyName(side1Value1TextBox, ResourceStrings.LookupString(19220));
+            side1Value1TextBox.Location = new Point(211, 19);
+            side1Value1TextBox.Name = ResourceStrings.LookupString(20433);
+            side1Value1TextBox.Size = new Size(133, 20);
+            side1Value1TextBox.TabIndex = 2;
             // 
-            // posThick
+            // side2Value2TextBox
             // 
-            structuresExtender.SetAttributeName(posThick, ResourceStrings.LookupString(20076));
-            structuresExtender.SetAttributeTypeName(posThick, ResourceStrings.LookupString(18533));
-            structuresExtender.SetBindPropertyName(posThick, ResourceStrings.LookupString(19220));
-            posThick.Location = new Point(211, 98);
-            posThick.Name = ResourceStrings.LookupString(20264);
-            posThick.Size = new Size(133, 20);
-            posThick.TabIndex = 8;
+            structuresExtender.SetAttributeName(side2Value2TextBox, ResourceStrings.LookupString(20076));
+            structuresExtender.SetAttributeTypeName(side2Value2TextBox, ResourceStrings.LookupString(18533));
+            structuresExtender.SetBindPropertyName(side2Value2TextBox, ResourceStrings.LookupString(19220));
+            side2Value2TextBox.Location = new Point(211, 98);
+            side2Value2TextBox.Name = ResourceStrings.LookupString(20264);
+            side2Value2TextBox.Size = new Size(133, 20);
+            side2Value2TextBox.TabIndex = 8;
             // 
-            // negThick
+            // side2Value1TextBox
             // 
-            structuresExtender.SetAttributeName(negThick, ResourceStrings.LookupString(20085));
-            structuresExtender.SetAttributeTypeName(negThick, ResourceStrings.LookupString(18533));
-            structuresExtender.SetBindPropertyName(negThick, ResourceStrings.LookupString(19220));
-            negThick.Location = new Point(211, 74);
-            negThick.Name = ResourceStrings.LookupString(20259);
-            negThick.Size = new Size(133, 20);
-            negThick.TabIndex = 6;
+            structuresExtender.SetAttributeName(side2Value1TextBox, ResourceStrings.LookupString(20085));
+            structuresExtender.SetAttributeTypeName(side2Value1TextBox, ResourceStrings.LookupString(18533));
+            structuresExtender.SetBindPropertyName(side2Value1TextBox, ResourceStrings.LookupString(19220));
+            side2Value1TextBox.Location = new Point(211, 74);
+            side2Value1TextBox.Name = ResourceStrings.LookupString(20259);
+            side2Value1TextBox.Size = new Size(133, 20);
+            side2Value1TextBox.TabIndex = 6;
             // 
-            // tabPage1
+            // tabPagePieces
             // 
-            structuresExtender.SetAttributeName(tabPage1, null);
-            structuresExtender.SetAttributeTypeName(tabPage1, null);
-            structuresExtender.SetBindPropertyName(tabPage1, null);
-            tabPage1.Controls.Add(option4CheckBox);
-            tabPage1.Controls.Add(option4ComboBox);
-            tabPage1.Controls.Add(group3GroupBox);
-            tabPage1.Controls.Add(value3TextBox);
-            tabPage1.Controls.Add(value2TextBox);
-            tabPage1.Controls.Add(value1TextBox);
-            tabPage1.Controls.Add(value3CheckBox);
-            tabPage1.Controls.Add(value2CheckBox);
-            tabPage1.Controls.Add(value1CheckBox);
-            tabPage1.Controls.Add(option1ComboBox);
-            tabPage1.Controls.Add(option1CheckBox);
-            tabPage1.Controls.Add(option3ComboBox);
-            tabPage1.Controls.Add(option3CheckBox);
-            tabPage1.Controls.Add(option2ComboBox);
-            tabPage1.Controls.Add(option2CheckBox);
-            tabPage1.Controls.Add(extendRight);
-            tabPage1.Controls.Add(exendOffset);
-            tabPage1.Location = new Point(4, 22);
-            tabPage1.Name = ResourceStrings.LookupString(20282);
-            tabPage1.Size = new Size(731, 501);
-            tabPage1.TabIndex = 4;
-            tabPage1.Text = ResourceStrings.LookupString(20238);
-            tabPage1.UseVisualStyleBackColor = true;
-            tabPage1.Click += new EventHandler(tabPage1_Click);
+            structuresExtender.SetAttributeName(tabPagePieces, null);
+            structuresExtender.SetAttributeTypeName(tabPagePieces, null);
+            structuresExtender.SetBindPropertyName(tabPagePieces, null);
+            tabPagePieces.Controls.Add(option4CheckBox);
+            tabPagePieces.Controls.Add(option4ComboBox);
+            tabPagePieces.Controls.Add(group3GroupBox);
+            tabPagePieces.Controls.Add(value3TextBox);
+            tabPagePieces.Controls.Add(value2TextBox);
+            tabPagePieces.Controls.Add(value1TextBox);
+            tabPagePieces.Controls.Add(value3CheckBox);
+            tabPagePieces.Controls.Add(value2CheckBox);
+            tabPagePieces.Controls.Add(value1CheckBox);
+            tabPagePieces.Controls.Add(option1ComboBox);
+            tabPagePieces.Controls.Add(option1CheckBox);
+            tabPagePieces.Controls.Add(option3ComboBox);
+            tabPagePieces.Controls.Add(option3CheckBox);
+            tabPagePieces.Controls.Add(option2ComboBox);
+            tabPagePieces.Controls.Add(option2CheckBox);
+            tabPagePieces.Controls.Add(group2GroupBox);
+            tabPagePieces.Controls.Add(group1GroupBox);
+            tabPagePieces.Location = new Point(4, 22);
+            tabPagePieces.Name = ResourceStrings.LookupString(20282);
+            tabPagePieces.Size = new Size(731, 501);
+            tabPagePieces.TabIndex = 4;
+            tabPagePieces.Text = ResourceStrings.LookupString(20238);
+            tabPagePieces.UseVisualStyleBackColor = true;
+            tabPagePieces.Click += new EventHandler(tabPagePieces_Click);
             // 
             // option4CheckBox
             // 
@@ -1946,34 +1946,34 @@ namespace WelmeVia {
             option2CheckBox.Text = ResourceStrings.LookupString(17391);
             option2CheckBox.UseVisualStyleBackColor = true;
             // 
-            // extendRight
+            // group2GroupBox
             // 
-            structuresExtender.SetAttributeName(extendRight, null);
-            structuresExtender.SetAttributeTypeName(extendRight, null);
-            structuresExtender.SetBindPropertyName(extendRight, null);
-            extendRight.Controls.Add(group2FComboBox);
-            extendRight.Controls.Add(group2GCheckBox);
-            extendRight.Controls.Add(group2CComboBox);
-            extendRight.Controls.Add(group2DCheckBox);
-            extendRight.Controls.Add(group2GTextBox);
-            extendRight.Controls.Add(group2FCheckBox);
-            extendRight.Controls.Add(exendRight1);
-            extendRight.Controls.Add(extendRight3);
-            extendRight.Controls.Add(group2ETextBox);
-            extendRight.Controls.Add(exendRight2);
-            extendRight.Controls.Add(group2BTextBox);
-            extendRight.Controls.Add(group2ATextBox);
-            extendRight.Controls.Add(group2ECheckBox);
-            extendRight.Controls.Add(group2CCheckBox);
-            extendRight.Controls.Add(group2BCheckBox);
-            extendRight.Controls.Add(group2ACheckBox);
-            extendRight.Location = new Point(250, 14);
-            extendRight.Name = ResourceStrings.LookupString(17355);
-            extendRight.Size = new Size(230, 227);
-            extendRight.TabIndex = 2;
-            extendRight.TabStop = false;
-            extendRight.Text = ResourceStrings.LookupString(17349);
-            extendRight.Enter += new EventHandler(extendRight_Enter);
+            structuresExtender.SetAttributeName(group2GroupBox, null);
+            structuresExtender.SetAttributeTypeName(group2GroupBox, null);
+            structuresExtender.SetBindPropertyName(group2GroupBox, null);
+            group2GroupBox.Controls.Add(group2FComboBox);
+            group2GroupBox.Controls.Add(group2GCheckBox);
+            group2GroupBox.Controls.Add(group2CComboBox);
+            group2GroupBox.Controls.Add(group2DCheckBox);
+            group2GroupBox.Controls.Add(group2GTextBox);
+            group2GroupBox.Controls.Add(group2FCheckBox);
+            group2GroupBox.Controls.Add(group2HTextBox);
+            group2GroupBox.Controls.Add(group2HCheckBox);
+            group2GroupBox.Controls.Add(group2ETextBox);
+            group2GroupBox.Controls.Add(group2DTextBox);
+            group2GroupBox.Controls.Add(group2BTextBox);
+            group2GroupBox.Controls.Add(group2ATextBox);
+            group2GroupBox.Controls.Add(group2ECheckBox);
+            group2GroupBox.Controls.Add(group2CCheckBox);
+            group2GroupBox.Controls.Add(group2BCheckBox);
+            group2GroupBox.Controls.Add(group2ACheckBox);
+            group2GroupBox.Location = new Point(250, 14);
+            group2GroupBox.Name = ResourceStrings.LookupString(17355);
+            group2GroupBox.Size = new Size(230, 227);
+            group2GroupBox.TabIndex = 2;
+            group2GroupBox.TabStop = false;
+            group2GroupBox.Text = ResourceStrings.LookupString(17349);
+            group2GroupBox.Enter += new EventHandler(group2GroupBox_Enter);
             // 
             // group2FComboBox
             // 
@@ -2061,31 +2061,31 @@ namespace WelmeVia {
             group2FCheckBox.Text = ResourceStrings.LookupString(16473);
             group2FCheckBox.UseVisualStyleBackColor = true;
             // 
-            // exendRight1
+            // group2HTextBox
             // 
-            structuresExtender.SetAttributeName(exendRight1, ResourceStrings.LookupString(17242));
-            structuresExtender.SetAttributeTypeName(exendRight1, ResourceStrings.LookupString(19107));
-            structuresExtender.SetBindPropertyName(exendRight1, null);
-            exendRight1.Location = new Point(125, 195);
-            exendRight1.Name = ResourceStrings.LookupString(17578);
-            exendRight1.Size = new Size(96, 20);
-            exendRight1.TabIndex = 12;
+            structuresExtender.SetAttributeName(group2HTextBox, ResourceStrings.LookupString(17242));
+            structuresExtender.SetAttributeTypeName(group2HTextBox, ResourceStrings.LookupString(19107));
+            structuresExtender.SetBindPropertyName(group2HTextBox, null);
+            group2HTextBox.Location = new Point(125, 195);
+            group2HTextBox.Name = ResourceStrings.LookupString(17578);
+            group2HTextBox.Size = new Size(96, 20);
+            group2HTextBox.TabIndex = 12;
             // 
-            // extendRight3
+            // group2HCheckBox
             // 
-            structuresExtender.SetAttributeName(extendRight3, ResourceStrings.LookupString(17242));
-            structuresExtender.SetAttributeTypeName(extendRight3, null);
-            extendRight3.AutoSize = true;
-            structuresExtender.SetBindPropertyName(extendRight3, null);
-            extendRight3.Checked = true;
-            extendRight3.CheckState = CheckState.Checked;
-            structuresExtender.SetIsFilter(extendRight3, true);
-            extendRight3.Location = new Point(16, 196);
-            extendRight3.Name = ResourceStrings.LookupString(17572);
-            extendRight3.Size = new Size(110, 17);
-            extendRight3.TabIndex = 11;
-            extendRight3.Text = ResourceStrings.LookupString(16783);
-            extendRight3.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(group2HCheckBox, ResourceStrings.LookupString(17242));
+            structuresExtender.SetAttributeTypeName(group2HCheckBox, null);
+            group2HCheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(group2HCheckBox, null);
+            group2HCheckBox.Checked = true;
+            group2HCheckBox.CheckState = CheckState.Checked;
+            structuresExtender.SetIsFilter(group2HCheckBox, true);
+            group2HCheckBox.Location = new Point(16, 196);
+            group2HCheckBox.Name = ResourceStrings.LookupString(17572);
+            group2HCheckBox.Size = new Size(110, 17);
+            group2HCheckBox.TabIndex = 11;
+            group2HCheckBox.Text = ResourceStrings.LookupString(16783);
+            group2HCheckBox.UseVisualStyleBackColor = true;
             // 
             // group2ETextBox
             // 
@@ -2097,15 +2097,15 @@ namespace WelmeVia {
             group2ETextBox.Size = new Size(95, 20);
             group2ETextBox.TabIndex = 8;
             // 
-            // exendRight2
+            // group2DTextBox
             // 
-            structuresExtender.SetAttributeName(exendRight2, ResourceStrings.LookupString(17259));
-            structuresExtender.SetAttributeTypeName(exendRight2, ResourceStrings.LookupString(18533));
-            structuresExtender.SetBindPropertyName(exendRight2, ResourceStrings.LookupString(19220));
-            exendRight2.Location = new Point(125, 98);
-            exendRight2.Name = ResourceStrings.LookupString(17560);
-            exendRight2.Size = new Size(95, 20);
-            exendRight2.TabIndex = 6;
+            structuresExtender.SetAttributeName(group2DTextBox, ResourceStrings.LookupString(17259));
+            structuresExtender.SetAttributeTypeName(group2DTextBox, ResourceStrings.LookupString(18533));
+            structuresExtender.SetBindPropertyName(group2DTextBox, ResourceStrings.LookupString(19220));
+            group2DTextBox.Location = new Point(125, 98);
+            group2DTextBox.Name = ResourceStrings.LookupString(17560);
+            group2DTextBox.Size = new Size(95, 20);
+            group2DTextBox.TabIndex = 6;
             // 
             // group2BTextBox
             // 
@@ -2191,33 +2191,33 @@ namespace WelmeVia {
             group2ACheckBox.Text = ResourceStrings.LookupString(16715);
             group2ACheckBox.UseVisualStyleBackColor = true;
             // 
-            // exendOffset
+            // group1GroupBox
             // 
-            structuresExtender.SetAttributeName(exendOffset, null);
-            structuresExtender.SetAttributeTypeName(exendOffset, null);
-            structuresExtender.SetBindPropertyName(exendOffset, null);
-            exendOffset.Controls.Add(group1FComboBox);
-            exendOffset.Controls.Add(group1GCheckBox);
-            exendOffset.Controls.Add(group1CComboBox);
-            exendOffset.Controls.Add(group1DCheckBox);
-            exendOffset.Controls.Add(group1GTextBox);
-            exendOffset.Controls.Add(group1HTextBox);
-            exendOffset.Controls.Add(group1FCheckBox);
-            exendOffset.Controls.Add(group1ETextBox);
-            exendOffset.Controls.Add(group1HCheckBox);
-            exendOffset.Controls.Add(group1DTextBox);
-            exendOffset.Controls.Add(group1BTextBox);
-            exendOffset.Controls.Add(group1ATextBox);
-            exendOffset.Controls.Add(extendLeft);
-            exendOffset.Controls.Add(showBric);
-            exendOffset.Controls.Add(extendBric);
-            exendOffset.Controls.Add(modifyOffset);
-            exendOffset.Location = new Point(14, 14);
-            exendOffset.Name = ResourceStrings.LookupString(17445);
-            exendOffset.Size = new Size(230, 227);
-            exendOffset.TabIndex = 1;
-            exendOffset.TabStop = false;
-            exendOffset.Text = ResourceStrings.LookupString(17456);
+            structuresExtender.SetAttributeName(group1GroupBox, null);
+            structuresExtender.SetAttributeTypeName(group1GroupBox, null);
+            structuresExtender.SetBindPropertyName(group1GroupBox, null);
+            group1GroupBox.Controls.Add(group1FComboBox);
+            group1GroupBox.Controls.Add(group1GCheckBox);
+            group1GroupBox.Controls.Add(group1CComboBox);
+            group1GroupBox.Controls.Add(group1DCheckBox);
+            group1GroupBox.Controls.Add(group1GTextBox);
+            group1GroupBox.Controls.Add(group1HTextBox);
+            group1GroupBox.Controls.Add(group1FCheckBox);
+            group1GroupBox.Controls.Add(group1ETextBox);
+            group1GroupBox.Controls.Add(group1HCheckBox);
+            group1GroupBox.Controls.Add(group1DTextBox);
+            group1GroupBox.Controls.Add(group1BTextBox);
+            group1GroupBox.Controls.Add(group1ATextBox);
+            group1GroupBox.Controls.Add(group1ECheckBox);
+            group1GroupBox.Controls.Add(group1CCheckBox);
+            group1GroupBox.Controls.Add(group1BCheckBox);
+            group1GroupBox.Controls.Add(group1ACheckBox);
+            group1GroupBox.Location = new Point(14, 14);
+            group1GroupBox.Name = ResourceStrings.LookupString(17445);
+            group1GroupBox.Size = new Size(230, 227);
+            group1GroupBox.TabIndex = 1;
+            group1GroupBox.TabStop = false;
+            group1GroupBox.Text = ResourceStrings.LookupString(17456);
             // 
             // group1FComboBox
             // 
@@ -2371,97 +2371,97 @@ namespace WelmeVia {
             group1ATextBox.Size = new Size(95, 20);
             group1ATextBox.TabIndex = 2;
             // 
-            // extendLeft
+            // group1ECheckBox
             // 
-            structuresExtender.SetAttributeName(extendLeft, ResourceStrings.LookupString(17809));
-            structuresExtender.SetAttributeTypeName(extendLeft, null);
-            extendLeft.AutoSize = true;
-            structuresExtender.SetBindPropertyName(extendLeft, null);
-            extendLeft.Checked = true;
-            extendLeft.CheckState = CheckState.Checked;
-            structuresExtender.SetIsFilter(extendLeft, true);
-            extendLeft.Location = new Point(16, 123);
-            extendLeft.Name = ResourceStrings.LookupString(17698);
-            extendLeft.Size = new Size(112, 17);
-            extendLeft.TabIndex = 7;
-            extendLeft.Text = ResourceStrings.LookupString(16698);
-            extendLeft.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(group1ECheckBox, ResourceStrings.LookupString(17809));
+            structuresExtender.SetAttributeTypeName(group1ECheckBox, null);
+            group1ECheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(group1ECheckBox, null);
+            group1ECheckBox.Checked = true;
+            group1ECheckBox.CheckState = CheckState.Checked;
+            structuresExtender.SetIsFilter(group1ECheckBox, true);
+            group1ECheckBox.Location = new Point(16, 123);
+            group1ECheckBox.Name = ResourceStrings.LookupString(17698);
+            group1ECheckBox.Size = new Size(112, 17);
+            group1ECheckBox.TabIndex = 7;
+            group1ECheckBox.Text = ResourceStrings.LookupString(16698);
+            group1ECheckBox.UseVisualStyleBackColor = true;
             // 
-            // showBric
+            // group1CCheckBox
             // 
-            structuresExtender.SetAttributeName(showBric, ResourceStrings.LookupString(17535));
-            structuresExtender.SetAttributeTypeName(showBric, null);
-            showBric.AutoSize = true;
-            structuresExtender.SetBindPropertyName(showBric, null);
-            showBric.Checked = true;
-            showBric.CheckState = CheckState.Checked;
-            structuresExtender.SetIsFilter(showBric, true);
-            showBric.Location = new Point(16, 75);
-            showBric.Name = ResourceStrings.LookupString(17673);
-            showBric.Size = new Size(98, 17);
-            showBric.TabIndex = 5;
-            showBric.Text = ResourceStrings.LookupString(16664);
-            showBric.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(group1CCheckBox, ResourceStrings.LookupString(17535));
+            structuresExtender.SetAttributeTypeName(group1CCheckBox, null);
+            group1CCheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(group1CCheckBox, null);
+            group1CCheckBox.Checked = true;
+            group1CCheckBox.CheckState = CheckState.Checked;
+            structuresExtender.SetIsFilter(group1CCheckBox, true);
+            group1CCheckBox.Location = new Point(16, 75);
+            group1CCheckBox.Name = ResourceStrings.LookupString(17673);
+            group1CCheckBox.Size = new Size(98, 17);
+            group1CCheckBox.TabIndex = 5;
+            group1CCheckBox.Text = ResourceStrings.LookupString(16664);
+            group1CCheckBox.UseVisualStyleBackColor = true;
             // 
-            // extendBric
+            // group1BCheckBox
             // 
-            structuresExtender.SetAttributeName(extendBric, ResourceStrings.LookupString(17869));
-            structuresExtender.SetAttributeTypeName(extendBric, null);
-            extendBric.AutoSize = true;
-            structuresExtender.SetBindPropertyName(extendBric, null);
-            extendBric.Checked = true;
-            extendBric.CheckState = CheckState.Checked;
-            structuresExtender.SetIsFilter(extendBric, true);
-            extendBric.Location = new Point(16, 46);
-            extendBric.Name = ResourceStrings.LookupString(17693);
-            extendBric.Size = new Size(76, 17);
-            extendBric.TabIndex = 3;
-            extendBric.Text = ResourceStrings.LookupString(16740);
-            extendBric.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(group1BCheckBox, ResourceStrings.LookupString(17869));
+            structuresExtender.SetAttributeTypeName(group1BCheckBox, null);
+            group1BCheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(group1BCheckBox, null);
+            group1BCheckBox.Checked = true;
+            group1BCheckBox.CheckState = CheckState.Checked;
+            structuresExtender.SetIsFilter(group1BCheckBox, true);
+            group1BCheckBox.Location = new Point(16, 46);
+            group1BCheckBox.Name = ResourceStrings.LookupString(17693);
+            group1BCheckBox.Size = new Size(76, 17);
+            group1BCheckBox.TabIndex = 3;
+            group1BCheckBox.Text = ResourceStrings.LookupString(16740);
+            group1BCheckBox.UseVisualStyleBackColor = true;
             // 
-            // modifyOffset
+            // group1ACheckBox
             // 
-            structuresExtender.SetAttributeName(modifyOffset, ResourceStrings.LookupString(17886));
-            structuresExtender.SetAttributeTypeName(modifyOffset, null);
-            modifyOffset.AutoSize = true;
-            structuresExtender.SetBindPropertyName(modifyOffset, null);
-            modifyOffset.Checked = true;
-            modifyOffset.CheckState = CheckState.Checked;
-            structuresExtender.SetIsFilter(modifyOffset, true);
-            modifyOffset.Location = new Point(16, 20);
-            modifyOffset.Name = ResourceStrings.LookupString(17760);
-            modifyOffset.Size = new Size(73, 17);
-            modifyOffset.TabIndex = 1;
-            modifyOffset.Text = ResourceStrings.LookupString(16715);
-            modifyOffset.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(group1ACheckBox, ResourceStrings.LookupString(17886));
+            structuresExtender.SetAttributeTypeName(group1ACheckBox, null);
+            group1ACheckBox.AutoSize = true;
+            structuresExtender.SetBindPropertyName(group1ACheckBox, null);
+            group1ACheckBox.Checked = true;
+            group1ACheckBox.CheckState = CheckState.Checked;
+            structuresExtender.SetIsFilter(group1ACheckBox, true);
+            group1ACheckBox.Location = new Point(16, 20);
+            group1ACheckBox.Name = ResourceStrings.LookupString(17760);
+            group1ACheckBox.Size = new Size(73, 17);
+            group1ACheckBox.TabIndex = 1;
+            group1ACheckBox.Text = ResourceStrings.LookupString(16715);
+            group1ACheckBox.UseVisualStyleBackColor = true;
             // 
-            // tabPage2
+            // tabPageAttributes
             // 
-            structuresExtender.SetAttributeName(tabPage2, null);
-            structuresExtender.SetAttributeTypeName(tabPage2, null);
-            structuresExtender.SetBindPropertyName(tabPage2, null);
-            tabPage2.Controls.Add(extra4TextBox);
-            tabPage2.Controls.Add(extra4CheckBox);
-            tabPage2.Controls.Add(extra3TextBox);
-            tabPage2.Controls.Add(extra3CheckBox);
-            tabPage2.Controls.Add(extra4Label);
-            tabPage2.Controls.Add(extra3Label);
-            tabPage2.Controls.Add(extraHeaderLabel);
-            tabPage2.Controls.Add(gridGroupBox2);
-            tabPage2.Controls.Add(extra2Label);
-            tabPage2.Controls.Add(extra1Label);
-            tabPage2.Controls.Add(extra1TextBox);
-            tabPage2.Controls.Add(extra1CheckBox);
-            tabPage2.Controls.Add(extra2TextBox);
-            tabPage2.Controls.Add(extra2CheckBox);
-            tabPage2.Controls.Add(gridGroupBox1);
-            tabPage2.Location = new Point(4, 22);
-            tabPage2.Name = ResourceStrings.LookupString(17782);
-            tabPage2.Size = new Size(731, 501);
-            tabPage2.TabIndex = 5;
-            tabPage2.Text = ResourceStrings.LookupString(17731);
-            tabPage2.UseVisualStyleBackColor = true;
-            tabPage2.Click += new EventHandler(tabPage2_Click);
+            structuresExtender.SetAttributeName(tabPageAttributes, null);
+            structuresExtender.SetAttributeTypeName(tabPageAttributes, null);
+            structuresExtender.SetBindPropertyName(tabPageAttributes, null);
+            tabPageAttributes.Controls.Add(extra4TextBox);
+            tabPageAttributes.Controls.Add(extra4CheckBox);
+            tabPageAttributes.Controls.Add(extra3TextBox);
+            tabPageAttributes.Controls.Add(extra3CheckBox);
+            tabPageAttributes.Controls.Add(extra4Label);
+            tabPageAttributes.Controls.Add(extra3Label);
+            tabPageAttributes.Controls.Add(extraHeaderLabel);
+            tabPageAttributes.Controls.Add(gridGroupBox2);
+            tabPageAttributes.Controls.Add(extra2Label);
+            tabPageAttributes.Controls.Add(extra1Label);
+            tabPageAttributes.Controls.Add(extra1TextBox);
+            tabPageAttributes.Controls.Add(extra1CheckBox);
+            tabPageAttributes.Controls.Add(extra2TextBox);
+            tabPageAttributes.Controls.Add(extra2CheckBox);
+            tabPageAttributes.Controls.Add(gridGroupBox1);
+            tabPageAttributes.Location = new Point(4, 22);
+            tabPageAttributes.Name = ResourceStrings.LookupString(17782);
+            tabPageAttributes.Size = new Size(731, 501);
+            tabPageAttributes.TabIndex = 5;
+            tabPageAttributes.Text = ResourceStrings.LookupString(17731);
+            tabPageAttributes.UseVisualStyleBackColor = true;
+            tabPageAttributes.Click += new EventHandler(tabPageAttributes_Click);
             // 
             // extra4TextBox
             // 
@@ -3618,22 +3618,22 @@ namespace WelmeVia {
             grid1Row3TextCheckBox.TabIndex = 17;
             grid1Row3TextCheckBox.UseVisualStyleBackColor = true;
             // 
-            // tabPageModifyShape
+            // tabPageAbout
             // 
-            structuresExtender.SetAttributeName(tabPageModifyShape, null);
-            structuresExtender.SetAttributeTypeName(tabPageModifyShape, null);
-            structuresExtender.SetBindPropertyName(tabPageModifyShape, null);
-            tabPageModifyShape.Controls.Add(labelVersionNumber);
-            tabPageModifyShape.Controls.Add(labelVersion);
-            tabPageModifyShape.Controls.Add(labelRelease);
-            tabPageModifyShape.Controls.Add(pictureBox);
-            tabPageModifyShape.Location = new Point(4, 22);
-            tabPageModifyShape.Name = ResourceStrings.LookupString(23514);
-            tabPageModifyShape.Padding = new Padding(3);
-            tabPageModifyShape.Size = new Size(721, 490);
-            tabPageModifyShape.TabIndex = 3;
-            tabPageModifyShape.Text = ResourceStrings.LookupString(23509);
-            tabPageModifyShape.UseVisualStyleBackColor = true;
+            structuresExtender.SetAttributeName(tabPageAbout, null);
+            structuresExtender.SetAttributeTypeName(tabPageAbout, null);
+            structuresExtender.SetBindPropertyName(tabPageAbout, null);
+            tabPageAbout.Controls.Add(labelVersionNumber);
+            tabPageAbout.Controls.Add(labelVersion);
+            tabPageAbout.Controls.Add(labelRelease);
+            tabPageAbout.Controls.Add(pictureBox);
+            tabPageAbout.Location = new Point(4, 22);
+            tabPageAbout.Name = ResourceStrings.LookupString(23514);
+            tabPageAbout.Padding = new Padding(3);
+            tabPageAbout.Size = new Size(721, 490);
+            tabPageAbout.TabIndex = 3;
+            tabPageAbout.Text = ResourceStrings.LookupString(23509);
+            tabPageAbout.UseVisualStyleBackColor = true;
             // 
             // labelVersionNumber
             // 
@@ -3747,22 +3747,22 @@ namespace WelmeVia {
             tabPageSplitCommon.ResumeLayout(false);
             tabPageSplitCommon.PerformLayout();
             ((ISupportInitialize)splitPictureBox).EndInit();
-            tabPage1.ResumeLayout(false);
-            tabPage1.PerformLayout();
+            tabPagePieces.ResumeLayout(false);
+            tabPagePieces.PerformLayout();
             group3GroupBox.ResumeLayout(false);
             group3GroupBox.PerformLayout();
-            extendRight.ResumeLayout(false);
-            extendRight.PerformLayout();
-            exendOffset.ResumeLayout(false);
-            exendOffset.PerformLayout();
-            tabPage2.ResumeLayout(false);
-            tabPage2.PerformLayout();
+            group2GroupBox.ResumeLayout(false);
+            group2GroupBox.PerformLayout();
+            group1GroupBox.ResumeLayout(false);
+            group1GroupBox.PerformLayout();
+            tabPageAttributes.ResumeLayout(false);
+            tabPageAttributes.PerformLayout();
             gridGroupBox2.ResumeLayout(false);
             gridGroupBox2.PerformLayout();
             gridGroupBox1.ResumeLayout(false);
             gridGroupBox1.PerformLayout();
-            tabPageModifyShape.ResumeLayout(false);
-            tabPageModifyShape.PerformLayout();
+            tabPageAbout.ResumeLayout(false);
+            tabPageAbout.PerformLayout();
             ((ISupportInitialize)pictureBox).EndInit();
             ResumeLayout(false);
         }

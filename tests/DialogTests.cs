@@ -87,9 +87,9 @@ namespace WelmeVia.Tests
         {
             using (Form form = Open())
             {
-                SetText(form, "negThick", "negThickCheckBox", "7 8");
-                SetText(form, "group1BTextBox", "extendBric", "PIECE");
-                Find<CheckBox>(form, "extendBric").Checked = false;
+                SetText(form, "side2Value1TextBox", "side2Value1CheckBox", "7 8");
+                SetText(form, "group1BTextBox", "group1BCheckBox", "PIECE");
+                Find<CheckBox>(form, "group1BCheckBox").Checked = false;
                 Find<ComboBox>(form, "option1ComboBox").SelectedIndex = 1;
                 Find<CheckBox>(form, "option1CheckBox").Checked = true;
                 Find<ImageListComboBox>(form, "firstModeComboBox").SelectedIndex = 2;
@@ -102,14 +102,14 @@ namespace WelmeVia.Tests
                 Assert.Equal(2, applied.createWallsAs);
                 Assert.Equal((int)CuttingSensitivityTypes.ONLY_LINKEDLINE, applied.horizontalCutsSensitivity);
 
-                SetText(form, "negThick", "negThickCheckBox", "9");
+                SetText(form, "side2Value1TextBox", "side2Value1CheckBox", "9");
                 Click(form, "Cancel");
                 Assert.False(form.Visible);
                 Assert.Equal("7 8", Applied().cutClassList);
             }
             using (Form form = Open())
             {
-                SetText(form, "negThick", "negThickCheckBox", "9");
+                SetText(form, "side2Value1TextBox", "side2Value1CheckBox", "9");
                 Click(form, "OK");
                 Assert.False(form.Visible);
                 Assert.Equal("9", Applied().cutClassList);
@@ -122,15 +122,15 @@ namespace WelmeVia.Tests
             using (Form form = Open())
             {
                 Beam wall = WallModel.Wall();
-                SetText(form, "group1BTextBox", "extendBric", "A");
+                SetText(form, "group1BTextBox", "group1BCheckBox", "A");
                 Click(form, "Apply");
                 PluginHost.SelectInUI(wall);
                 Assert.True(PluginHost.Start("WelmeVia"));
                 PluginHost.SelectInUI(WallModel.All<Component>().Single());
 
-                SetText(form, "group1BTextBox", "extendBric", "B");
+                SetText(form, "group1BTextBox", "group1BCheckBox", "B");
                 Click(form, "Modify");
-                SetText(form, "group1BTextBox", "extendBric", "C");
+                SetText(form, "group1BTextBox", "group1BCheckBox", "C");
                 Click(form, "Get");
 
                 Assert.Equal("B", Find<TextBox>(form, "group1BTextBox").Text);
@@ -142,14 +142,14 @@ namespace WelmeVia.Tests
         {
             using (Form form = Open())
             {
-                SetText(form, "negThick", "negThickCheckBox", "7");
+                SetText(form, "side2Value1TextBox", "side2Value1CheckBox", "7");
                 Click(form, "On/Off");
-                Assert.False(Find<CheckBox>(form, "negThickCheckBox").Checked);
+                Assert.False(Find<CheckBox>(form, "side2Value1CheckBox").Checked);
                 Click(form, "Apply");
                 Assert.Equal(string.Empty, Applied().cutClassList);
 
                 Click(form, "On/Off");
-                Assert.True(Find<CheckBox>(form, "negThickCheckBox").Checked && Find<CheckBox>(form, "extendBric").Checked);
+                Assert.True(Find<CheckBox>(form, "side2Value1CheckBox").Checked && Find<CheckBox>(form, "group1BCheckBox").Checked);
             }
         }
 
@@ -172,10 +172,10 @@ namespace WelmeVia.Tests
         {
             using (Form form = Open())
             {
-                SetText(form, "group1BTextBox", "extendBric", "SAVED");
+                SetText(form, "group1BTextBox", "group1BCheckBox", "SAVED");
                 Find<TextBox>(form, "SaveAsName").Text = "mine";
                 Click(form, "Save as");
-                SetText(form, "group1BTextBox", "extendBric", "CHANGED");
+                SetText(form, "group1BTextBox", "group1BCheckBox", "CHANGED");
 
                 Find<ComboBox>(form, "Sets").SelectedItem = "mine";
                 Click(form, "Load");
