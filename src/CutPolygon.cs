@@ -371,7 +371,7 @@ namespace WelmeVia
                 {
                     List<CutLine> _cutLines = new List<CutLine>();
                     AABB hpBox = Tools.GetPolygonBoundingBox(hp);
-                    FilterOnlyInvolvedCl_Horizontal(verticals, hpBox, ref _cutLines);
+                    FilterOnlyInvolvedCl(verticals, hpBox, ref _cutLines);
                     List<CutLine> newCutLines = new List<CutLine>();
                     FilterCutLinesByDensity(hpBox, vertCutSensitivity, _cutLines, ignoreHorizontalOverlapValue, ref newCutLines);
 
@@ -410,7 +410,7 @@ namespace WelmeVia
                 {
                     List<CutLine> _cutLines = new List<CutLine>();
                     AABB vpBox = Tools.GetPolygonBoundingBox(vp);
-                    FilterOnlyInvolvedCl_Horizontal(horizontals, vpBox, ref _cutLines);
+                    FilterOnlyInvolvedCl(horizontals, vpBox, ref _cutLines);
                     List<CutLine> newCutLines = new List<CutLine>();
                     FilterHorizontalCutLinesByDensity(vpBox, horCutSensitivity, _cutLines, ignoreHorizontalOverlapValue, ref newCutLines);
 
@@ -530,7 +530,7 @@ namespace WelmeVia
             }
         }
 
-        private void FilterOnlyInvolvedCl_Horizontal(List<CutLine> cutLines, AABB box, ref List<CutLine> result)
+        private void FilterOnlyInvolvedCl(List<CutLine> cutLines, AABB box, ref List<CutLine> result)
         {
             Polygon boxPolygon = Tools.GetPolygonFromArea2D(box);
             List<LineSegment> lineSegments = Tools.GetLineSegmentsFromPolygon(boxPolygon);
@@ -1017,16 +1017,16 @@ namespace WelmeVia
                 {
                     Tools.TrimPolygon(ref a);
                     Tools.TrimPolygon(ref b);
-                    PolygonOperation cmop = new PolygonOperation();
-                    PolygonOperation.ComparePolygonTypeEnum cmpre = cmop.CsCmpTwoPolygons(a, b);
+                    PolygonOperation op = new PolygonOperation();
+                    PolygonOperation.ComparePolygonTypeEnum cmpResult = op.CsCmpTwoPolygons(a, b);
 
-                    if (cmpre != PolygonOperation.ComparePolygonTypeEnum.POL1_COLLIDE_POL2)
+                    if (cmpResult != PolygonOperation.ComparePolygonTypeEnum.POL1_COLLIDE_POL2)
                     {
                         break;
                     }
 
                     List<PolygonOperation.PolygonWithHoles> pwhs =
-                        cmop.PolygonOperations(a, b, PolygonOperation.PolygonOperationsEnum.DIFFERENCE);
+                        op.PolygonOperations(a, b, PolygonOperation.PolygonOperationsEnum.DIFFERENCE);
 
                     foreach (PolygonOperation.PolygonWithHoles pwh in pwhs)
                     {
