@@ -255,14 +255,14 @@ namespace WelmeVia
                 if (beamListClass.Count > 0 || beamListName.Count > 0)
                 {
                     //list fixed part by class and name
-                    FilteringBeamsByClassName(selectedExistingWall,
+                    FilteringPartsByClassName(selectedExistingWall,
                         beamListClass, beamListName, ref compareParts);
                 }
 
                 List<Part> embedParts = new List<Part>();
                 if (embedListClass.Count > 0 || embedListName.Count > 0)
                 {
-                    FilteringEmbedsByClassName(selectedExistingWall,
+                    FilteringPartsByClassName(selectedExistingWall,
                         embedListClass, embedListName, ref embedParts);
                 }
 
@@ -716,17 +716,6 @@ namespace WelmeVia
             }
         }
 
-        private void FilteringEmbedsByClassName(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<Part> parts)
-        {
-            List<Part> partsToSelect = new List<Part>();
-
-            FilteringParts(existingBrickWall, classList, nameList, ref partsToSelect);
-
-            List<Part> result = GetSelectedParts(partsToSelect, existingBrickWall);
-
-            parts.AddRange(result);
-        }
-
         /// <summary>
         /// Filter select method
         /// </summary>
@@ -761,7 +750,7 @@ namespace WelmeVia
             }
         }
 
-        private void FilteringBeamsByClassName(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<Part> parts)
+        private void FilteringPartsByClassName(Part existingBrickWall, List<string> classList, List<string> nameList, ref List<Part> parts)
         {
             List<Part> partsToSelect = new List<Part>();
 
